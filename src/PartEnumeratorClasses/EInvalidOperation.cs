@@ -1,0 +1,162 @@
+using System;
+
+namespace Borland.Vcl
+{
+    [Borland.Delphi.TUnitName("Borland.Vcl.Classes")]
+    public class EInvalidOperation : Exception
+    {
+
+		public class EInvalidOperationMetaclass : Borland.Delphi.ClassReference
+		{
+			public static EInvalidOperationMetaclass Prototype = new EInvalidOperationMetaclass();
+			
+			public EInvalidOperationMetaclass(): base()
+			{
+				FInstanceTypeHandle = typeof(EInvalidOperation).TypeHandle;
+			}
+
+			static EInvalidOperationMetaclass()
+			{
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(EInvalidOperation).TypeHandle);
+			}
+
+			public virtual System.Object CreateInstance()
+			{
+				System.Object result;
+				result = new EInvalidOperation();
+				return result;
+			}
+
+			public virtual System.Object CreateInstance(System.String message)
+			{
+				System.Object result;
+				result = new EInvalidOperation(message);
+				return result;
+			}
+
+			public virtual System.Object CreateInstance(System.String message, System.Exception innerException)
+			{
+				System.Object result;
+				result = new EInvalidOperation(message, innerException);
+				return result;
+			}
+		}
+
+
+		public static Exception CreateFmt(EInvalidOperationMetaclass Self, System.String Msg, params object[] Args)
+		{
+			Exception result = ExceptionHelper.CreateFmt(Self, Msg, Args);
+			return result;
+		}
+
+		public static Exception CreateHelp(EInvalidOperationMetaclass Self, System.String Msg, int AHelpContext)
+		{
+			Exception result = ExceptionHelper.CreateHelp(Self, Msg, AHelpContext);
+			return result;
+		}
+
+		public static Exception CreateFmtHelp(EInvalidOperationMetaclass Self, System.String Msg, object[] Args, int AHelpContext)
+		{
+			Exception result = ExceptionHelper.CreateFmtHelp(Self, Msg, Args, AHelpContext);
+			return result;
+		}
+
+		public void Free()
+		{
+			Borland.Delphi.TObjectHelper.Free(this);
+		}
+
+		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.ClassReference))]
+		public Borland.Delphi.ClassReference ClassType()
+		{
+			Borland.Delphi.ClassReference result = Borland.Delphi.TObjectHelper.ClassType(this);
+			return result;
+		}
+
+		public static System.String ClassName(EInvalidOperationMetaclass Self)
+		{
+			System.String result = Borland.Delphi.TObjectHelper.ClassName(Self);
+			return result;
+		}
+
+		public static bool ClassNameIs(EInvalidOperationMetaclass Self, System.String Name)
+		{
+			bool result = Borland.Delphi.TObjectHelper.ClassNameIs(Self, Name);
+			return result;
+		}
+
+		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.ClassReference))]
+		public static Borland.Delphi.ClassReference ClassParent(EInvalidOperationMetaclass Self)
+		{
+			Borland.Delphi.ClassReference result = Borland.Delphi.TObjectHelper.ClassParent(Self);
+			return result;
+		}
+
+		public static System.Type ClassInfo(EInvalidOperationMetaclass Self)
+		{
+			System.Type result = Borland.Delphi.TObjectHelper.ClassInfo(Self);
+			return result;
+		}
+
+		public static bool InheritsFrom(EInvalidOperationMetaclass Self, Borland.Delphi.ClassReference AClass)
+		{
+			bool result = Borland.Delphi.TObjectHelper.InheritsFrom(Self, AClass);
+			return result;
+		}
+
+		public static System.Reflection.MemberInfo MethodAddress(EInvalidOperationMetaclass Self, string AName)
+		{
+			System.Reflection.MemberInfo result = Borland.Delphi.TObjectHelper.MethodAddress(Self, AName);
+			return result;
+		}
+
+		public static System.String MethodName(EInvalidOperationMetaclass Self, System.Reflection.MemberInfo ACode)
+		{
+			System.String result = Borland.Delphi.TObjectHelper.MethodName(Self, ACode);
+			return result;
+		}
+
+		public object FieldAddress(string AName)
+		{
+			object result = Borland.Delphi.TObjectHelper.FieldAddress(this, AName);
+			return result;
+		}
+
+		public void Dispatch(ref object Message)
+		{
+			Borland.Delphi.TObjectHelper.Dispatch(this, ref Message);
+		}
+
+		static EInvalidOperation()
+		{
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Vcl.Units.Classes).TypeHandle);
+		}
+
+
+		/// <summary>
+		/// Initializes an instance.
+		/// </summary>
+		public EInvalidOperation() : base ()
+		{
+		}
+
+
+		/// <summary>
+		/// Initializes an instance.
+		/// </summary>
+		/// <param name="message">The error message.</param>
+		public EInvalidOperation(string message) : base (message)
+		{
+		}
+
+
+		/// <summary>
+		/// Initializes an instance.
+		/// </summary>
+		/// <param name="message">The error message.</param>
+		/// <param name="innerException">An inner exception.</param>
+		public EInvalidOperation(string message, Exception innerException) : base (message, innerException)
+		{
+		}
+    }
+}

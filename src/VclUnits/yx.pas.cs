@@ -1,0 +1,9 @@
+namespace Borland.Vcl {
+    using Borland.Delphi;
+    using Borland.Vcl.Units;
+    
+    
+    public class UniqueOleVariantModifier : TUniqueTypeModifier
+    {
+    }
+}
