@@ -229,7 +229,7 @@ namespace NetCustomUpload {
 						int counter = 1;
 						string extension = System.IO.Path.GetExtension(Path);
 						string nameOnly;
-						string directory = System.IO.Path.GetDirectoryName(Path) + "\\";
+						string directory = System.IO.Path.GetDirectoryName(Path) + System.IO.Path.DirectorySeparatorChar;
 						nameOnly = System.IO.Path.GetFileNameWithoutExtension(Path);
 						do {
 							if (!File.Exists(directory + nameOnly + FOverwriteChr + counter.ToString() + extension)) {
