@@ -1,0 +1,85 @@
+// The Delphi System unit's value types, as Delphi for .NET carries them on the CLR.
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+
+namespace Borland.Delphi
+{
+	// A 4-byte boolean (Win32 BOOL): any non-zero value is true.
+	[StructLayout(LayoutKind.Sequential)]
+	public partial struct LongBool
+	{
+		public int Value;
+		public static implicit operator bool(LongBool A) { return A.Value != 0; }
+		public static implicit operator LongBool(bool A) { LongBool R; R.Value = A ? -1 : 0; return R; }
+		public override string ToString() { return ((bool)this).ToString(); }
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	public partial struct WordBool
+	{
+		public short Value;
+		public static implicit operator bool(WordBool A) { return A.Value != 0; }
+		public static implicit operator WordBool(bool A) { WordBool R; R.Value = (short)(A ? -1 : 0); return R; }
+		public override string ToString() { return ((bool)this).ToString(); }
+	}
+
+	[StructLayout(LayoutKind.Sequential)]
+	public partial struct ByteBool
+	{
+		public byte Value;
+		public static implicit operator bool(ByteBool A) { return A.Value != 0; }
+		public static implicit operator ByteBool(bool A) { ByteBool R; R.Value = (byte)(A ? 0xFF : 0); return R; }
+		public override string ToString() { return ((bool)this).ToString(); }
+	}
+
+	// A single-byte character of the system's ANSI code page.
+	[StructLayout(LayoutKind.Sequential)]
+	public partial struct AnsiChar
+	{
+		public byte Value;
+		public static implicit operator AnsiChar(byte A) { AnsiChar R; R.Value = A; return R; }
+		public static implicit operator byte(AnsiChar A) { return A.Value; }
+		public static explicit operator char(AnsiChar A) { return AnsiString.Encoding.GetString(new[] { A.Value })[0]; }
+		public override string ToString() { return ((char)this).ToString(); }
+	}
+
+	// A string of single-byte characters in the system's ANSI code page.
+	public partial struct AnsiString
+	{
+		public byte[] Data;
+		internal static Encoding Encoding { get { return Encoding.Default; } }
+		public int Length { get { return Data == null ? 0 : Data.Length; } }
+		public static implicit operator AnsiString(string A) { AnsiString R; R.Data = A == null ? null : Encoding.GetBytes(A); return R; }
+		public static implicit operator string(AnsiString A) { return A.Data == null ? "" : Encoding.GetString(A.Data); }
+		public override string ToString() { return this; }
+	}
+
+	// A string of at most 255 single-byte characters; Data holds the characters.
+	public partial struct ShortString
+	{
+		public byte[] Data;
+		public static implicit operator ShortString(string A) { ShortString R; R.Data = A == null ? null : AnsiString.Encoding.GetBytes(A.Length > 255 ? A.Substring(0, 255) : A); return R; }
+		public static implicit operator string(ShortString A) { return A.Data == null ? "" : AnsiString.Encoding.GetString(A.Data); }
+		public override string ToString() { return this; }
+	}
+
+	// A method pointer: the method and the object it is called on.
+	public partial struct TMethod
+	{
+		public MethodInfo Code;
+		public object Data;
+		public static explicit operator TMethod(Delegate A)
+		{
+			TMethod R;
+			R.Code = A == null ? null : A.Method;
+			R.Data = A == null ? null : A.Target;
+			return R;
+		}
+	}
+
+	public partial interface IInterface
+	{
+	}
+}
