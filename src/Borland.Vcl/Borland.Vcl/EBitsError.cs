@@ -3,9 +3,7 @@ using Borland.Vcl.Units;
 using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using Borland.Vcl.Types;
 using System.Reflection;
-using Borland.Delphi.Runtime;
 
 namespace Borland.Vcl {
   [TUnitName("Borland.Vcl.Classes")]

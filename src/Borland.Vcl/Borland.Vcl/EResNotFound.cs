@@ -1,10 +1,8 @@
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using System.Runtime.InteropServices;
-using Borland.Vcl.Types;
 using System;
 using System.Reflection;
-using Borland.Delphi.Runtime;
 using System.Runtime.CompilerServices;
 
 namespace Borland.Vcl {

@@ -1,7 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using System.Runtime.InteropServices;
-using Borland.Delphi.Types;
 using System;
 using System.Runtime.CompilerServices;
 

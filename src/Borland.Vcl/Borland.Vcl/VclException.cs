@@ -4,10 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using Borland.Delphi.Types;
-using Borland.Vcl.Types;
 using System.Reflection;
-using Borland.Delphi.Runtime;
 
 namespace Borland.Vcl {
   partial class VclException : Exception {

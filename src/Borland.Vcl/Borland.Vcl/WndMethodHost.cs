@@ -1,9 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using System.Runtime.InteropServices;
-using Borland.Vcl.Types;
 using System.Reflection;
-using Borland.Delphi.Runtime;
 using System;
 using System.Runtime.CompilerServices;
 

@@ -1,9 +1,7 @@
 using Borland.Delphi;
 using Borland.Vcl.Units;
 using System.Runtime.InteropServices;
-using Borland.Delphi.Types;
 using System.Runtime.CompilerServices;
-using Borland.Vcl.Types;
 
 namespace Borland.Vcl {
   public struct /* record */ tagQACONTAINER {

@@ -1,8 +1,6 @@
 using Borland.Delphi;
 using Borland.Vcl.Units;
-using Borland.Delphi.Types;
 using System.Runtime.CompilerServices;
-using Borland.Vcl.Types;
 
 namespace Borland.Vcl {
   public struct /* record */ tagQACONTROL {
