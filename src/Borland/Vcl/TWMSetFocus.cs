@@ -50,7 +50,7 @@ public class TWMSetFocus : TWMNoParams
 		public TWMSetFocusClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSetFocus).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSetFocusClassInfo()

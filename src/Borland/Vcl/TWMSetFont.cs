@@ -65,7 +65,7 @@ public class TWMSetFont : TWMNoParams
 		public TWMSetFontClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSetFont).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSetFontClassInfo()

@@ -47,7 +47,7 @@ public class TWMSetHotKey : TWMNoParams
 		public TWMSetHotKeyClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSetHotKey).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSetHotKeyClassInfo()

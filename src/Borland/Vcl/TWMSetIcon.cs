@@ -65,7 +65,7 @@ public class TWMSetIcon : TWMNoParams
 		public TWMSetIconClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSetIcon).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSetIconClassInfo()

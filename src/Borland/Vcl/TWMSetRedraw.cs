@@ -47,7 +47,7 @@ public class TWMSetRedraw : TWMNoParams
 		public TWMSetRedrawClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSetRedraw).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSetRedrawClassInfo()

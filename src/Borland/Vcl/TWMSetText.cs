@@ -47,7 +47,7 @@ public class TWMSetText : TWMNoParams
 		public TWMSetTextClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSetText).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSetTextClassInfo()

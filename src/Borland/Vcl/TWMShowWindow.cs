@@ -62,7 +62,7 @@ public class TWMShowWindow : TWMNoParams
 		public TWMShowWindowClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMShowWindow).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMShowWindowClassInfo()

@@ -77,7 +77,7 @@ public class TWMSize : TWMNoParams
 		public TWMSizeClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSize).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSizeClassInfo()

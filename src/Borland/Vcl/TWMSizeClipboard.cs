@@ -65,7 +65,7 @@ public class TWMSizeClipboard : TWMNoParams
 		public TWMSizeClipboardClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSizeClipboard).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSizeClipboardClassInfo()

@@ -62,7 +62,7 @@ public class TWMSpoolerStatus : TWMNoParams
 		public TWMSpoolerStatusClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSpoolerStatus).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSpoolerStatusClassInfo()

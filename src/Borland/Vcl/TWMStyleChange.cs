@@ -73,7 +73,7 @@ public class TWMStyleChange : TWMNoParams
 		public TWMStyleChangeClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMStyleChange).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMStyleChangeClassInfo()

@@ -110,7 +110,7 @@ public class TWMSysCommand : TWMNoParams
 		public TWMSysCommandClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSysCommand).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSysCommandClassInfo()

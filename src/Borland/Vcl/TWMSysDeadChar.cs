@@ -62,7 +62,7 @@ public class TWMSysDeadChar : TWMNoParams
 		public TWMSysDeadCharClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSysDeadChar).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSysDeadCharClassInfo()

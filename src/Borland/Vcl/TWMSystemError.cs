@@ -47,7 +47,7 @@ public class TWMSystemError : TWMNoParams
 		public TWMSystemErrorClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMSystemError).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMSystemErrorClassInfo()

@@ -73,7 +73,7 @@ public class TWMTimer : TWMNoParams
 		public TWMTimerClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMTimer).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMTimerClassInfo()

@@ -62,7 +62,7 @@ public class TWMUIState : TWMNoParams
 		public TWMUIStateClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMUIState).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMUIStateClassInfo()

@@ -80,7 +80,7 @@ public class TWMVScrollClipboard : TWMNoParams
 		public TWMVScrollClipboardClassInfo()
 		{
 			FInstanceTypeHandle = typeof(TWMVScrollClipboard).TypeHandle;
-			FClassParent = TWMNoParams.NoParamsClass.aec;
+			FClassParent = TWMNoParams.NoParamsClass.Instance;
 		}
 
 		static TWMVScrollClipboardClassInfo()

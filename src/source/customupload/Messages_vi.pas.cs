@@ -7,12 +7,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-using Borland.Vcl.SysUtils;
-using Borland.Vcl.Windows;
-using Borland.Vcl.Controls;
-using Borland.Vcl.Classes;
-using Borland.Vcl.Forms;
-using Borland.Vcl.Registry;
 
 using Borland.Vcl.Units;
 

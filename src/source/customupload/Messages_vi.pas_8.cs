@@ -6,13 +6,8 @@ namespace Borland.Vcl
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 	using Borland.Vcl;
-	using Borland.Vcl.Classes;
 	using Borland.Delphi;
-	using Borland.Vcl.Controls;
-	using Borland.Vcl.SysUtils;
-	using Borland.Vcl.Forms;
 	using Borland.Vcl.Units;
-    using Borland.Delphi.System;
 
 	[TUnitName("Borland.Vcl.Messages")] public class TWMMenuSelect: TWMNoParams
 	{

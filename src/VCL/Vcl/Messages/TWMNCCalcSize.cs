@@ -68,7 +68,7 @@ namespace Borland.Vcl
      public CalcSizeFactory()
      {
        FInstanceTypeHandle = typeof(TWMNCCalcSize).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static CalcSizeFactory()

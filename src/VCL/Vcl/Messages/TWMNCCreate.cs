@@ -52,7 +52,7 @@ namespace Borland.Vcl
      public CreateFactory()
      {
        FInstanceTypeHandle = typeof(TWMNCCreate).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static CreateFactory()

@@ -73,7 +73,7 @@ namespace Borland.Vcl
      public NCHitMessageFactory()
      {
        FInstanceTypeHandle = typeof(TWMNCHitMessage).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static NCHitMessageFactory()

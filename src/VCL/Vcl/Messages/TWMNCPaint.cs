@@ -44,7 +44,7 @@ namespace Borland.Vcl
      public NCPaintFactory()
      {
        FInstanceTypeHandle = typeof(TWMNCPaint).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static NCPaintFactory()

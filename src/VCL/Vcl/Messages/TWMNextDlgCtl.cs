@@ -57,7 +57,7 @@ namespace Borland.Vcl
      public NextDlgCtlFactory()
      {
        FInstanceTypeHandle = typeof(TWMNextDlgCtl).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static NextDlgCtlFactory()

@@ -68,7 +68,7 @@ namespace Borland.Vcl
      public NotifyFactory()
      {
        FInstanceTypeHandle = typeof(TWMNotify).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static NotifyFactory()

@@ -60,7 +60,7 @@ namespace Borland.Vcl
      public NotifyFormatFactory()
      {
        FInstanceTypeHandle = typeof(TWMNotifyFormat).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static NotifyFormatFactory()

@@ -44,7 +44,7 @@ namespace Borland.Vcl
      public PaintFactory()
      {
        FInstanceTypeHandle = typeof(TWMPaint).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static PaintFactory()

@@ -60,7 +60,7 @@ namespace Borland.Vcl
      public PaintClipboardFactory()
      {
        FInstanceTypeHandle = typeof(TWMPaintClipboard).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static PaintClipboardFactory()

@@ -44,7 +44,7 @@ namespace Borland.Vcl
      public PaletteChangedFactory()
      {
        FInstanceTypeHandle = typeof(TWMPaletteChanged).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static PaletteChangedFactory()

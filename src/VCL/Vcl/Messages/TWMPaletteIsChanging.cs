@@ -44,7 +44,7 @@ namespace Borland.Vcl
      public PaletteIsChangingFactory()
      {
        FInstanceTypeHandle = typeof(TWMPaletteIsChanging).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static PaletteIsChangingFactory()

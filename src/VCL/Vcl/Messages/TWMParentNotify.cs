@@ -156,7 +156,7 @@ namespace Borland.Vcl
      public ParentNotifyFactory()
      {
        FInstanceTypeHandle = typeof(TWMParentNotify).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static ParentNotifyFactory()

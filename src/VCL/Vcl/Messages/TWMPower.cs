@@ -41,7 +41,7 @@ namespace Borland.Vcl
      public PowerFactory()
      {
        FInstanceTypeHandle = typeof(TWMPower).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static PowerFactory()

@@ -41,7 +41,7 @@ namespace Borland.Vcl
      public QueryEndSessionFactory()
      {
        FInstanceTypeHandle = typeof(TWMQueryEndSession).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static QueryEndSessionFactory()

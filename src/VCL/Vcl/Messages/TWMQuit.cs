@@ -41,7 +41,7 @@ namespace Borland.Vcl
      public QuitFactory()
      {
        FInstanceTypeHandle = typeof(TWMQuit).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static QuitFactory()

@@ -41,7 +41,7 @@ namespace Borland.Vcl
      public RenderFormatFactory()
      {
        FInstanceTypeHandle = typeof(TWMRenderFormat).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static RenderFormatFactory()

@@ -76,7 +76,7 @@ namespace Borland.Vcl
      public SetCursorFactory()
      {
        FInstanceTypeHandle = typeof(TWMSetCursor).TypeHandle;
-       FClassParent = TWMNoParams.NoParamsClass.aec;
+       FClassParent = TWMNoParams.NoParamsClass.Instance;
      }
      
      static SetCursorFactory()
