@@ -45,12 +45,11 @@ namespace Borland.Vcl
 		}
 
 		public TMessage OriginalMessage { get { return FMessage; } }
-		public uint Msg { get { return FMessage.Msg; } set { FMessage.Msg = value; } }
 		public int WParam { get { return FMessage.WParam; } set { FMessage.WParam = value; } }
 		public nint LParam { get { return FMessage.LParam; } set { FMessage.LParam = value; } }
-		public int Result { get { return FMessage.Result; } set { FMessage.Result = value; } }
 		public ushort WParamLo { get { return Lo(WParam); } set { WParam = WithLo(WParam, value); } }
 
+		// Words are those of the low 32 bits; true goes as Win32 TRUE (1).
 		static ushort Lo(int Value) { return (ushort)Value; }
 		static ushort Hi(int Value) { return (ushort)(Value >> 16); }
 		static int WithLo(int Value, ushort Lo) { return (int)(((uint)Value & 0xFFFF0000) | Lo); }
@@ -59,7 +58,7 @@ namespace Borland.Vcl
 		protected internal int GetWParam() { return WParam; }
 		protected internal void SetWParam(int Value) { WParam = Value; }
 		protected internal LongBool GetWParamBool() { return WParam != 0; }
-		protected internal void SetWParamBool(LongBool Value) { WParam = Value.Value; }
+		protected internal void SetWParamBool(LongBool Value) { WParam = Value ? 1 : 0; }
 		protected internal ushort GetWParamLo() { return Lo(WParam); }
 		protected internal void SetWParamLo(ushort Value) { WParam = WithLo(WParam, Value); }
 		protected internal ushort GetWParamHi() { return Hi(WParam); }
@@ -88,9 +87,9 @@ namespace Borland.Vcl
 		protected internal short GetLParamHiSmall() { return (short)GetLParamHi(); }
 		protected internal void SetLParamHiSmall(short Value) { SetLParamHi((ushort)Value); }
 		protected internal WordBool GetLParamLoWordBool() { return GetLParamLo() != 0; }
-		protected internal void SetLParamLoWordBool(WordBool Value) { SetLParamLo((ushort)Value.Value); }
+		protected internal void SetLParamLoWordBool(WordBool Value) { SetLParamLo((ushort)(Value ? 1 : 0)); }
 		protected internal WordBool GetLParamHiWordBool() { return GetLParamHi() != 0; }
-		protected internal void SetLParamHiWordBool(WordBool Value) { SetLParamHi((ushort)Value.Value); }
+		protected internal void SetLParamHiWordBool(WordBool Value) { SetLParamHi((ushort)(Value ? 1 : 0)); }
 		[return: HWND] protected internal uint GetLParamHWND() { return (uint)LParam; }
 		protected internal void SetLParamHWND([HWND] uint Value) { LParam = (nint)Value; }
 		[return: HMENU] protected internal uint GetLParamHMENU() { return (uint)LParam; }
