@@ -136,7 +136,7 @@ namespace Borland.Vcl
 		// A date with its time when it has one.
 		static string DateToStr(double ADate)
 		{
-			return DateTime.FromOADate(ADate).ToString(ADate == Math.Truncate(ADate) ? "d" : "G", CultureInfo.CurrentCulture);
+			return DateTime.FromOADate(ADate).ToString(ADate == global::System.Math.Truncate(ADate) ? "d" : "G", CultureInfo.CurrentCulture);
 		}
 
 		public static object CopyAsVarType(object AValue, int AVarType)
@@ -406,12 +406,12 @@ namespace Borland.Vcl
 
 		public static object op_Trunc(object AValue)
 		{
-			return (long)Math.Truncate((double)As(AValue, typeof(double)));
+			return (long)global::System.Math.Truncate((double)As(AValue, typeof(double)));
 		}
 
 		public static object op_Round(object AValue)
 		{
-			return (long)Math.Round((double)As(AValue, typeof(double)));
+			return (long)global::System.Math.Round((double)As(AValue, typeof(double)));
 		}
 		#endregion
 
