@@ -6,7 +6,7 @@ using System.Text;
 
 namespace Borland.Vcl.Units
 {
-    internal sealed class Windows
+    internal sealed partial class Windows
     {
         static Windows()
         {
