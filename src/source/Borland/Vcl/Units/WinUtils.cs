@@ -56,7 +56,7 @@ namespace Borland.Vcl.Units {
                 limit++;
                 do
                 {
-                    result.SetValue(Marshal.PtrToStructure((IntPtr) (Buffer.ToInt32() + (index * elementSize)), Data.GetType().GetElementType()), index + lowerBound);
+                    result.SetValue(Marshal.PtrToStructure((IntPtr) (Buffer.ToInt64() + (index * elementSize)), Data.GetType().GetElementType()), index + lowerBound);
                     index++;
                 }
                 while (index != limit);
@@ -64,7 +64,7 @@ namespace Borland.Vcl.Units {
             return result;
         }
 
-        public static IntPtr ArrayToNativeBuf(Array Data, [global::System.Runtime.InteropServices.DefaultParameterValue(0)] IntPtr Buffer)
+        public static IntPtr ArrayToNativeBuf(Array Data, [global::System.Runtime.InteropServices.Optional] IntPtr Buffer)
         {
             int index;
             int lowerBound = Data.GetLowerBound(0);
@@ -88,7 +88,7 @@ namespace Borland.Vcl.Units {
                     limit++;
                     do
                     {
-                        Marshal.StructureToPtr(Data.GetValue(index + lowerBound), (IntPtr) (hglobal.ToInt32() + (index * elementSize)), false);
+                        Marshal.StructureToPtr(Data.GetValue(index + lowerBound), (IntPtr) (hglobal.ToInt64() + (index * elementSize)), false);
                         index++;
                     }
                     while (index != limit);
@@ -173,11 +173,11 @@ namespace Borland.Vcl.Units {
         {
             if (AResult == -2147352565)
             {
-                throw new HResultException(AResult, Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SVarArrayBounds"), default(VclException.ExceptionOption));
+                throw new HResultException(AResult, Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarArrayBounds"), default(VclException.ExceptionOption));
             }
             if (AResult == -2147352563)
             {
-                throw new WrappedException(AResult, Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SVarArrayLocked"), default(VclException.ExceptionOption));
+                throw new WrappedException(AResult, Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SVarArrayLocked"), default(VclException.ExceptionOption));
             }
             throw new VclException(AResult, "", default(VclException.ExceptionOption));
         }
@@ -274,7 +274,7 @@ namespace Borland.Vcl.Units {
                     limit++;
                     do
                     {
-                        Marshal.GetNativeVariantForObject(Objects[index], new IntPtr(buffer.ToInt32() + (index << 4)));
+                        Marshal.GetNativeVariantForObject(Objects[index], new IntPtr(buffer.ToInt64() + (index << 4)));
                         index++;
                     }
                     while (index != limit);
@@ -293,7 +293,7 @@ namespace Borland.Vcl.Units {
                 limit++;
                 do
                 {
-                    ActiveX.VariantClear(new IntPtr((Buffer.ToInt32() + Offset) + (index << 4)));
+                    ActiveX.VariantClear(new IntPtr((Buffer.ToInt64() + Offset) + (index << 4)));
                     index++;
                 }
                 while (index != limit);
