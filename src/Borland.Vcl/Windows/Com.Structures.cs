@@ -28,6 +28,7 @@ namespace Borland.Vcl
 	public struct tagCADWORD { }
 	public struct tagCALPOLESTR { }
 	public struct tagCAUUID { }
+	public struct tagCUSTDATA { }
 	public struct tagDISPPARAMS { }
 	public struct tagDVTARGETDEVICE { }
 	public struct tagEXCEPINFO { }

@@ -173,4 +173,25 @@ namespace Borland.Vcl
 	public struct _WIN_TRUST_ACTDATA_SUBJECT_ONLY { }
 	public struct _WIN_TRUST_SUBJECT_FILE { }
 	public struct _WIN_TRUST_SUBJECT_FILE_AND_DISPLAY { }
+	public struct _devicemode { }
+	public struct tagENHMETARECORD { }
+	public struct tagENUMLOGFONTEX { }
+	public struct tagENUMLOGFONTEXA { }
+	public struct tagENUMLOGFONTEXDV { }
+	public struct tagENUMLOGFONTEXDVA { }
+	public struct tagENUMLOGFONTEXDVW { }
+	public struct tagENUMLOGFONTEXW { }
+	public struct tagHANDLETABLE { }
+	public struct tagHELPINFO { }
+	public struct tagLOGFONT { }
+	public struct tagLOGFONTA { }
+	public struct tagLOGFONTW { }
+	public struct tagMETARECORD { }
+	public struct tagNEWTEXTMETRIC { }
+	public struct tagNEWTEXTMETRICA { }
+	public struct tagNEWTEXTMETRICW { }
+	public struct tagTEXTMETRIC { }
+	public struct tagTEXTMETRICA { }
+	public struct tagTEXTMETRICW { }
+	public struct val_context { }
 }
