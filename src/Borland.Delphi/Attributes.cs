@@ -24,7 +24,7 @@ namespace Borland.Delphi
 	{
 	}
 
-	public class TAliasTypeBase : Attribute
+	public partial class TAliasTypeBase : Attribute
 	{
 		public readonly Type AliasedType;
 		public TAliasTypeBase(Type AType) { AliasedType = AType; }
@@ -108,7 +108,7 @@ namespace Borland.Delphi
 
 	// Tells two types apart that the CLR would see as one (Variant and OleVariant).
 	[AttributeUsage(AttributeTargets.All)]
-	public class TUniqueTypeModifier : Attribute
+	public partial class TUniqueTypeModifier : Attribute
 	{
 	}
 }

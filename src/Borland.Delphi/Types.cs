@@ -56,12 +56,13 @@ namespace Borland.Delphi
 		public override string ToString() { return this; }
 	}
 
-	// A string of at most 255 single-byte characters; Data holds the characters.
+	// A string of at most 255 single-byte characters; Data holds the length in its
+	// first byte, then the characters (as the TypInfo unit reads and writes it).
 	public partial struct ShortString
 	{
 		public byte[] Data;
-		public static implicit operator ShortString(string A) { ShortString R; R.Data = A == null ? null : AnsiString.Encoding.GetBytes(A.Length > 255 ? A.Substring(0, 255) : A); return R; }
-		public static implicit operator string(ShortString A) { return A.Data == null ? "" : AnsiString.Encoding.GetString(A.Data); }
+		public static implicit operator ShortString(string A) { ShortString R; R.Data = null; Units.System.aog(ref R.Data, 255, A); return R; }
+		public static implicit operator string(ShortString A) { return Units.System.anm(A.Data); }
 		public override string ToString() { return this; }
 	}
 

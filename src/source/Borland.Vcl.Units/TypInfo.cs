@@ -125,7 +125,7 @@ namespace Borland.Vcl.Units
                 }
                 else
                 {
-                    Result = Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.Units.System.alb(ATypeInfo.TypeHandle));
+                    Result = Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.Units.System.GetClassReference(ATypeInfo));
                 }
                 if (ATypeInfo.IsByRef && StrUtils.EndsStr("&", Result))
                 {
@@ -155,7 +155,7 @@ namespace Borland.Vcl.Units
         /// </summary>
         internal static void RangeError()
         {
-            throw new Borland.Delphi.ERangeError(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SRangeError"));
+            throw new Borland.Delphi.ERangeError(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SRangeError"));
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace Borland.Vcl.Units
         /// </param>
         internal static void PropertyNotFound([In()] System.String AName)
         {
-            throw EPropertyError.CreateFmt(EPropertyError.PropertyErrorCode.abb, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new System.Object[] { AName });
+            throw EPropertyError.CreateFmt(EPropertyError.PropertyErrorCode.abb, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new System.Object[] { AName });
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Borland.Vcl.Units
         /// </param>
         internal static void PropertyNotRightType([In()] System.String AName)
         {
-            throw EPropertyError.CreateFmt(EPropertyConvertError.ConvertErrorCode.aba, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { AName });
+            throw EPropertyError.CreateFmt(EPropertyConvertError.ConvertErrorCode.aba, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { AName });
         }
 
         /// <summary>
@@ -190,11 +190,11 @@ namespace Borland.Vcl.Units
         {
             if (Borland.Delphi.Units.System.aml(AElement, "") != 0)
             {
-                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { AElement });
+                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { AElement });
             }
             else
             {
-                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { "(None)" });
+                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { "(None)" });
             }
         }
 
@@ -206,7 +206,7 @@ namespace Borland.Vcl.Units
         /// </param>
         internal static void EnumerationNotFound([In()] System.Int32 AElement)
         {
-            throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumValue"), new System.Object[] { AElement });
+            throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumValue"), new System.Object[] { AElement });
         }
 
         /// <summary>
@@ -850,10 +850,10 @@ namespace Borland.Vcl.Units
         public static Borland.Delphi.TMethod GetMethodReference(System.Object AInstance, [In()] System.String AMethodName)
         {
             Borland.Delphi.TMethod Result = default(Borland.Delphi.TMethod);
-            System.Reflection.MemberInfo MethodInfo = Borland.Delphi.TObjectHelper.MethodAddress(Borland.Delphi.Units.System.alc(AInstance), AMethodName);
+            System.Reflection.MemberInfo MethodInfo = Borland.Delphi.TObjectHelper.MethodAddress(Borland.Delphi.Units.System.GetClassReference(AInstance), AMethodName);
             if (MethodInfo == null)
             {
-                throw EPropertyError.CreateFmt(EMethodNotFoundError.MethodNotFoundErrorFactory.Instance, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SMethodNotFoundError"), new System.Object[] { AMethodName });
+                throw EPropertyError.CreateFmt(EMethodNotFoundError.MethodNotFoundErrorFactory.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SMethodNotFoundError"), new System.Object[] { AMethodName });
             }
             Result = new Borland.Delphi.TMethod(AInstance, MethodInfo);
             return Result;
@@ -1314,7 +1314,7 @@ namespace Borland.Vcl.Units
         internal static System.Type FindImplType(System.Type ATypeInfo)
         {
             System.Type Result = default(System.Type);
-            if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.alb(ATypeInfo.TypeHandle),
+            if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.GetClassReference(ATypeInfo),
         Borland.Delphi.TUniqueTypeModifier.UniqueTypeTag.zq))
             {
                 try
@@ -1330,7 +1330,7 @@ namespace Borland.Vcl.Units
                 }
                 return Result;
             }
-            else if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.alb(ATypeInfo.TypeHandle),
+            else if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.GetClassReference(ATypeInfo),
         Borland.Delphi.TAliasTypeBase.AliasTypeTag.zi))
             {
                 try
@@ -1380,7 +1380,7 @@ namespace Borland.Vcl.Units
                 Attrs = AttributeProvider.GetCustomAttributes(typeof(Borland.Delphi.TAliasTypeAttribute), false);
                 if ((Attrs?.Length ?? 0) > 0)
                 {
-                    Result = (Attrs[0] as Borland.Delphi.TAliasTypeAttribute).AliasType;
+                    Result = (Attrs[0] as Borland.Delphi.TAliasTypeAttribute).AliasedType;
                 }
                 else
                 {
@@ -1700,7 +1700,7 @@ namespace Borland.Vcl.Units
                 System.Attribute[] Attributes = System.Attribute.GetCustomAttributes(APropInfo, true);
                 for (Index = 0; Index < (Attributes?.Length ?? 0); Index++)
                 {
-                    if (AAttributeClass.InstanceType().IsInstanceOfType(Attributes[Index]))
+                    if (AAttributeClass.InstanceType.IsInstanceOfType(Attributes[Index]))
                     {
                         AAttribute = Attributes[Index];
                         break;
@@ -1738,7 +1738,7 @@ namespace Borland.Vcl.Units
                 System.Attribute[] Attributes = System.Attribute.GetCustomAttributes(ATypeInfo, true);
                 for (Index = 0; Index < (Attributes?.Length ?? 0); Index++)
                 {
-                    if (AAttributeClass.InstanceType().IsInstanceOfType(Attributes[Index]))
+                    if (AAttributeClass.InstanceType.IsInstanceOfType(Attributes[Index]))
                     {
                         AAttribute = Attributes[Index];
                         break;
@@ -2837,7 +2837,7 @@ namespace Borland.Vcl.Units
         {
             System.Object Result = default(System.Object);
             Result = (APropInfo as System.Reflection.PropertyInfo).GetGetMethod().Invoke(AInstance, null);
-            if (Result != null && !(MinClass?.InstanceType().IsInstanceOfType(Result) ?? true))
+            if (Result != null && !(MinClass?.InstanceType.IsInstanceOfType(Result) ?? true))
             {
                 Result = null;
             }
@@ -2867,9 +2867,13 @@ namespace Borland.Vcl.Units
         {
             System.Boolean Result = default(System.Boolean);
             System.Object[] Args = new System.Object[1];
-            Result = Value == null || !ValidateClass || GetObjectPropClass(APropInfo).InstanceType().IsInstanceOfType(Value);
+            Result = Value == null || !ValidateClass || GetObjectPropClass(APropInfo).InstanceType.IsInstanceOfType(Value);
             if (Result)
             {
+                if (!Borland.Vcl.Units.TypInfo.CanWrite(APropInfo))
+                {
+                    throw new EPropReadOnly(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SReadOnlyProperty"));
+                }
                 Args[0] = Value;
                 try
                 {
@@ -2921,7 +2925,7 @@ namespace Borland.Vcl.Units
             Result = null;
             if (TPropInfoHelper.TypeInfo(APropInfo) != null)
             {
-                Result = Borland.Delphi.Units.System.alb(TPropInfoHelper.TypeInfo(APropInfo).TypeHandle);
+                Result = Borland.Delphi.Units.System.GetClassReference(TPropInfoHelper.TypeInfo(APropInfo));
             }
             return Result;
         }
@@ -3685,19 +3689,19 @@ namespace Borland.Vcl.Units
             {
                 if (!((APropInfo is System.Reflection.EventInfo)))
                 {
-                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.abm, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
+                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.abm, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
                 }
-                MethodInf = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.alc(AInstance)).GetMethod("get_" + APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
+                MethodInf = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassReference(AInstance)).GetMethod("get_" + APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
                 if (MethodInf == null)
                 {
-                    MethodEvent = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.alc(AInstance)).GetEvent(APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
+                    MethodEvent = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassReference(AInstance)).GetEvent(APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
                     if (MethodEvent != null)
                     {
                         Result = (Borland.Delphi.TMethod)(System.Delegate)null;
                     }
                     else
                     {
-                        throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.abo, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
+                        throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.abo, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
                     }
                 }
                 else
@@ -3728,7 +3732,7 @@ namespace Borland.Vcl.Units
             {
                 if (!((APropInfo is System.Reflection.EventInfo)))
                 {
-                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.abm, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
+                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.abm, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
                 }
                 if (Value.IsEmpty())
                 {
@@ -3739,17 +3743,17 @@ namespace Borland.Vcl.Units
                     NewDelegate = System.Delegate.CreateDelegate((APropInfo as System.Reflection.EventInfo).EventHandlerType, Value.Data, Value.Code.Name);
                     if (NewDelegate == null)
                     {
-                        throw EPropertyError.CreateFmt(EMethodPropertyDelegateError.MethodDelegateErrorCode.abn, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyDelegate"), new System.Object[] { APropInfo.Name });
+                        throw EPropertyError.CreateFmt(EMethodPropertyDelegateError.MethodDelegateErrorCode.abn, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyDelegate"), new System.Object[] { APropInfo.Name });
                     }
                 }
-                MethodEvent = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.alc(AInstance)).GetEvent(APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
+                MethodEvent = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassReference(AInstance)).GetEvent(APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
                 if (MethodEvent != null)
                 {
                     MethodEvent.AddEventHandler(AInstance, NewDelegate);
                 }
                 else
                 {
-                    throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.abo, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
+                    throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.abo, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
                 }
             }
         }
