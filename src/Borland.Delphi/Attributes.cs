@@ -26,8 +26,8 @@ namespace Borland.Delphi
 
 	public partial class TAliasTypeBase : Attribute
 	{
-		public readonly Type AliasedType;
-		public TAliasTypeBase(Type AType) { AliasedType = AType; }
+		public readonly Type AliasType;
+		public TAliasTypeBase(Type AType) { AliasType = AType; }
 	}
 
 	[AttributeUsage(AttributeTargets.All)]

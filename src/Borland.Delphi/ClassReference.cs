@@ -20,40 +20,40 @@ namespace Borland.Delphi
 			FInstanceTypeHandle = AType.TypeHandle;
 		}
 
-		public Type InstanceType
+		public Type InstanceType()
 		{
-			get { return Type.GetTypeFromHandle(FInstanceTypeHandle); }
+			return Type.GetTypeFromHandle(FInstanceTypeHandle);
 		}
 
 		public ClassReference ClassParent
 		{
 			get
 			{
-				if (FClassParent == null && InstanceType.BaseType != null)
-					FClassParent = Units.System.GetClassReference(InstanceType.BaseType);
+				if (FClassParent == null && InstanceType().BaseType != null)
+					FClassParent = Units.System.GetClassReference(InstanceType().BaseType);
 				return FClassParent;
 			}
 		}
 
 		public object CreateInstance(params object[] Args)
 		{
-			return Activator.CreateInstance(InstanceType, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Args, null);
+			return Activator.CreateInstance(InstanceType(), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Args, null);
 		}
 
 		public override bool Equals(object obj)
 		{
 			ClassReference other = obj as ClassReference;
-			return other != null && other.InstanceType == InstanceType;
+			return other != null && other.InstanceType() == InstanceType();
 		}
 
 		public override int GetHashCode()
 		{
-			return InstanceType.GetHashCode();
+			return InstanceType().GetHashCode();
 		}
 
 		public override string ToString()
 		{
-			return InstanceType.Name;
+			return InstanceType().Name;
 		}
 	}
 }

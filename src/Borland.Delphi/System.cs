@@ -29,13 +29,13 @@ namespace Borland.Delphi.Units
 					foreach (FieldInfo field in nested.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static))
 					{
 						ClassReference candidate = field.FieldType == nested ? field.GetValue(null) as ClassReference : null;
-						if (candidate != null && candidate.InstanceType == AType)
+						if (candidate != null && candidate.InstanceType() == AType)
 							result = candidate;
 					}
 					if (result == null)
 					{
 						ClassReference candidate = (ClassReference)Activator.CreateInstance(nested, true);
-						if (candidate.InstanceType == AType)
+						if (candidate.InstanceType() == AType)
 							result = candidate;
 					}
 					if (result != null)

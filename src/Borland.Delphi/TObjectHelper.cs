@@ -22,7 +22,7 @@ namespace Borland.Delphi
 
 		public static string ClassName(ClassReference Self)
 		{
-			return Self.InstanceType.Name;
+			return Self.InstanceType().Name;
 		}
 
 		public static bool ClassNameIs(ClassReference Self, string Name)
@@ -37,17 +37,17 @@ namespace Borland.Delphi
 
 		public static Type ClassInfo(ClassReference Self)
 		{
-			return Self.InstanceType;
+			return Self.InstanceType();
 		}
 
 		public static bool InheritsFrom(ClassReference Self, ClassReference AClass)
 		{
-			return AClass != null && AClass.InstanceType.IsAssignableFrom(Self.InstanceType);
+			return AClass != null && AClass.InstanceType().IsAssignableFrom(Self.InstanceType());
 		}
 
 		public static MemberInfo MethodAddress(ClassReference Self, string AName)
 		{
-			foreach (MethodInfo method in Self.InstanceType.GetMethods(AllMembers))
+			foreach (MethodInfo method in Self.InstanceType().GetMethods(AllMembers))
 				if (string.Equals(method.Name, AName, StringComparison.OrdinalIgnoreCase))
 					return method;
 			return null;

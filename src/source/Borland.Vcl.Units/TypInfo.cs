@@ -1380,7 +1380,7 @@ namespace Borland.Vcl.Units
                 Attrs = AttributeProvider.GetCustomAttributes(typeof(Borland.Delphi.TAliasTypeAttribute), false);
                 if ((Attrs?.Length ?? 0) > 0)
                 {
-                    Result = (Attrs[0] as Borland.Delphi.TAliasTypeAttribute).AliasedType;
+                    Result = (Attrs[0] as Borland.Delphi.TAliasTypeAttribute).AliasType;
                 }
                 else
                 {
@@ -1700,7 +1700,7 @@ namespace Borland.Vcl.Units
                 System.Attribute[] Attributes = System.Attribute.GetCustomAttributes(APropInfo, true);
                 for (Index = 0; Index < (Attributes?.Length ?? 0); Index++)
                 {
-                    if (AAttributeClass.InstanceType.IsInstanceOfType(Attributes[Index]))
+                    if (AAttributeClass.InstanceType().IsInstanceOfType(Attributes[Index]))
                     {
                         AAttribute = Attributes[Index];
                         break;
@@ -1738,7 +1738,7 @@ namespace Borland.Vcl.Units
                 System.Attribute[] Attributes = System.Attribute.GetCustomAttributes(ATypeInfo, true);
                 for (Index = 0; Index < (Attributes?.Length ?? 0); Index++)
                 {
-                    if (AAttributeClass.InstanceType.IsInstanceOfType(Attributes[Index]))
+                    if (AAttributeClass.InstanceType().IsInstanceOfType(Attributes[Index]))
                     {
                         AAttribute = Attributes[Index];
                         break;
@@ -2837,7 +2837,7 @@ namespace Borland.Vcl.Units
         {
             System.Object Result = default(System.Object);
             Result = (APropInfo as System.Reflection.PropertyInfo).GetGetMethod().Invoke(AInstance, null);
-            if (Result != null && !(MinClass?.InstanceType.IsInstanceOfType(Result) ?? true))
+            if (Result != null && !(MinClass?.InstanceType().IsInstanceOfType(Result) ?? true))
             {
                 Result = null;
             }
@@ -2867,7 +2867,7 @@ namespace Borland.Vcl.Units
         {
             System.Boolean Result = default(System.Boolean);
             System.Object[] Args = new System.Object[1];
-            Result = Value == null || !ValidateClass || GetObjectPropClass(APropInfo).InstanceType.IsInstanceOfType(Value);
+            Result = Value == null || !ValidateClass || GetObjectPropClass(APropInfo).InstanceType().IsInstanceOfType(Value);
             if (Result)
             {
                 if (!Borland.Vcl.Units.TypInfo.CanWrite(APropInfo))
