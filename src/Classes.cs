@@ -48,7 +48,7 @@ namespace Borland.Vcl
 				{
 					FSourceEnd = Borland.Vcl.Units.Classes.LineStart(FBuffer, FSourceEnd - 2);
 					if (FSourceEnd == 0)
-						Error(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SLineTooLong"));
+						Error(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SLineTooLong"));
 				}
 				FSaveChar = FBuffer[FSourceEnd];
 				FBuffer[FSourceEnd] = 0;
@@ -123,21 +123,21 @@ namespace Borland.Vcl
                     switch (T)
                     {
                         case '\x0001':
-                            Error(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SIdentifierExpected"));
+                            Error(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SIdentifierExpected"));
                             break;
 
                         case '\x0002':
                         case '\x0005':
-                            Error(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SStringExpected"));
+                            Error(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SStringExpected"));
                             break;
 
                         case '\x0003':
                         case '\x0004':
-                            Error(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SNumberExpected"));
+                            Error(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SNumberExpected"));
                             break;
 
                         default:
-                            ErrorFmt(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SCharExpected"), new object[] { T });
+                            ErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SCharExpected"), new object[] { T });
                             break;
                     }
                 }
@@ -146,7 +146,7 @@ namespace Borland.Vcl
             public void CheckTokenSymbol([In] string S)
             {
                 if (!TokenSymbolIs(S))
-                    ErrorFmt(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SSymbolExpected"), new object[] { S });
+                    ErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SSymbolExpected"), new object[] { S });
             }
 
             public void Error([In] AnsiString Ident)
@@ -165,7 +165,7 @@ namespace Borland.Vcl
                 if (FOnError != null)
                     FOnError(this, Message, ref Handled);
                 if (!Handled)
-                    throw EParserError.CreateFmt(EParserError.EParserErrorMetaclass.Prototype, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SParseError"), new object[] { Message, FSourceLine });
+                    throw EParserError.CreateFmt(EParserError.EParserErrorMetaclass.Prototype, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SParseError"), new object[] { Message, FSourceLine });
             }
 
             public unsafe void HexToBinary(TStream Stream)
@@ -178,7 +178,7 @@ namespace Borland.Vcl
                     count = Borland.Vcl.Units.Classes.HexToBin(FBuffer, FSourcePtr, Buf, 0, 256);
                     if (count == 0)
                     {
-                        Error(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidBinary"));
+                        Error(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidBinary"));
                         return;
                     }
                     Stream.Write(Buf, count);
@@ -205,7 +205,7 @@ namespace Borland.Vcl
                     P++;
                     byte C = FBuffer[P];
                     if ((C < 65) || (C >= 91) && (C != 95) && (C < 97) || (C >= 123))
-                        Error(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SIdentifierExpected"));
+                        Error(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SIdentifierExpected"));
                     do
                     {
                         P++;

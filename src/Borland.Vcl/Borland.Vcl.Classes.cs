@@ -433,32 +433,32 @@ public class TFilerAccess {
         this.FPersistent = APersistent;
     }
     public void DefineProperties(Borland.Vcl.TFiler AFiler) {
-        (Borland.Delphi.Units.System.akz(this.FPersistent, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistentComponent).DefineProperties(AFiler);
+        (Borland.Delphi.Units.System.GetClassHelper(this.FPersistent, typeof(Borland.Vcl.TPersistentHelper)) as Borland.Vcl.IPersistentComponent).DefineProperties(AFiler);
     }
     public void GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root) {
-        (Borland.Delphi.Units.System.akz(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).GetChildren(Proc, Root);
+        (Borland.Delphi.Units.System.GetClassHelper(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).GetChildren(Proc, Root);
     }
     public System.ComponentModel.Component GetChildOwner() {
         System.ComponentModel.Component result = default(System.ComponentModel.Component);
-        result = (Borland.Delphi.Units.System.akz(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).GetChildOwner();
+        result = (Borland.Delphi.Units.System.GetClassHelper(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).GetChildOwner();
         return result;
     }
     public System.ComponentModel.Component GetChildParent() {
         System.ComponentModel.Component result = default(System.ComponentModel.Component);
-        result = (Borland.Delphi.Units.System.akz(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).GetChildParent();
+        result = (Borland.Delphi.Units.System.GetClassHelper(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).GetChildParent();
         return result;
     }
     public void SetAncestor(bool Value) {
         Borland.Vcl.TComponentHelper.SetAncestor(this.FPersistent as System.ComponentModel.Component, Value);
     }
     public void SetChildOrder(System.ComponentModel.Component Child, int Order) {
-        (Borland.Delphi.Units.System.akz(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).SetChildOrder(Child, Order);
+        (Borland.Delphi.Units.System.GetClassHelper(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).SetChildOrder(Child, Order);
     }
     public void Updated() {
-        (Borland.Delphi.Units.System.akz(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).Updated();
+        (Borland.Delphi.Units.System.GetClassHelper(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).Updated();
     }
     public void Updating() {
-        (Borland.Delphi.Units.System.akz(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).Updating();
+        (Borland.Delphi.Units.System.GetClassHelper(this.FPersistent as System.ComponentModel.Component, typeof(Borland.Vcl.TComponentHelper)) as Borland.Vcl.IComponentEditor).Updating();
     }
     public void Free() {
         Borland.Delphi.TObjectHelper.Free(this);

@@ -616,7 +616,7 @@ namespace Borland.Vcl
 		}
 		protected internal void Add(System.ComponentModel.IComponent Component, string Name)
 		{
-			(Borland.Delphi.Units.System.GetHelperInstance(Component as System.ComponentModel.Component, typeof(TComponentHelper)) as IComponentEditor).Name = Name;
+			(Borland.Delphi.Units.System.GetClassHelper(Component as System.ComponentModel.Component, typeof(TComponentHelper)) as IComponentEditor).Name = Name;
 			Add(Component);
 		}
 		void System.ComponentModel.IContainer.Add(System.ComponentModel.IComponent Component, string Name)

@@ -106,12 +106,12 @@ public sealed partial class Classes {
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(SysConst).TypeHandle);
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(RTLConsts).TypeHandle);
         System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WinUtils).TypeHandle);
-        Borland.Delphi.Units.System.aoo(new Borland.Delphi._FinalizeHandler(Finalization));
+        Borland.Delphi.Units.System.AddFinalization(new Borland.Delphi._FinalizeHandler(Finalization));
         InitializeClassState();
     }
 
     internal static void ClassNotFound([In] string ClassName) {
-        throw EStreamError.CreateFmt(EClassNotFound.fb.ach, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SClassNotFound"), new object[] { ClassName });
+        throw EStreamError.CreateFmt(EClassNotFound.fb.ach, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SClassNotFound"), new object[] { ClassName });
     }
 
     [return: TAliasType(typeof(Borland.Delphi.ClassReference))]
@@ -138,7 +138,7 @@ public sealed partial class Classes {
         try {
             for (; !RegGroups.Registered(AClass); AClass = TObjectHelper.ClassParent(AClass)) {
                 RegGroups.RegisterClass(AClass);
-                if (object.Equals(AClass, Borland.Delphi.Units.System.alb(typeof(System.MarshalByRefObject).TypeHandle))) {
+                if (object.Equals(AClass, Borland.Delphi.Units.System.GetClassReference(typeof(System.MarshalByRefObject).TypeHandle))) {
                     break;
                 }
             }
@@ -229,7 +229,7 @@ public sealed partial class Classes {
                 if (!(result is null)) {
                     break;
                 }
-                Instance = (Borland.Delphi.Units.System.akz(Instance, typeof(TPersistentHelper)) as IPersistentComponent).GetOwner();
+                Instance = (Borland.Delphi.Units.System.GetClassHelper(Instance, typeof(TPersistentHelper)) as IPersistentComponent).GetOwner();
             }
         } finally {
             RegGroups.Unlock();
@@ -253,7 +253,7 @@ public sealed partial class Classes {
         if (!(RegisterComponentsProc is null)) {
             RegisterComponentsProc.Invoke(Page, ComponentClasses);
         } else {
-            throw new EComponentError(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
+            throw new EComponentError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
         }
     }
 
@@ -261,7 +261,7 @@ public sealed partial class Classes {
         if (!(RegisterNoIconProc is null)) {
             RegisterNoIconProc.Invoke(ComponentClasses);
         } else {
-            throw new EComponentError(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
+            throw new EComponentError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SRegisterError"));
         }
     }
 
@@ -465,7 +465,7 @@ public sealed partial class Classes {
         TList loaded = GlobalLoaded;
         int count = loaded.Count;
         for (int i = 0; i < count; i++) {
-            (Borland.Delphi.Units.System.akz(loaded[i] as System.ComponentModel.Component, typeof(TComponentHelper)) as IComponentEditor).Loaded();
+            (Borland.Delphi.Units.System.GetClassHelper(loaded[i] as System.ComponentModel.Component, typeof(TComponentHelper)) as IComponentEditor).Loaded();
         }
     }
 
@@ -483,7 +483,7 @@ public sealed partial class Classes {
     internal static bool InitInheritedLevels(ref RootInstancePair pair, [TAliasType(typeof(Borland.Delphi.ClassReference))] Borland.Delphi.ClassReference ClassType) {
         bool result;
         result = false;
-        if (!object.Equals(ClassType, Borland.Delphi.Units.System.alb(typeof(System.ComponentModel.Component).TypeHandle)) && !object.Equals(ClassType, pair.RootAncestor)) {
+        if (!object.Equals(ClassType, Borland.Delphi.Units.System.GetClassReference(typeof(System.ComponentModel.Component).TypeHandle)) && !object.Equals(ClassType, pair.RootAncestor)) {
             result = InitInheritedLevels(ref pair, TObjectHelper.ClassParent(ClassType));
             result = InternalReadComponentRes(TObjectHelper.ClassName(ClassType), "_VCLForms", TObjectHelper.ClassInfo(ClassType).Assembly, ref pair.Instance) || result;
         }
@@ -525,7 +525,7 @@ public sealed partial class Classes {
 
     public static bool InitComponentRes([In] string ResName, [In] string BaseName, System.ComponentModel.Component Instance) {
         bool result;
-        result = InternalReadComponentRes(ResName, BaseName, TObjectHelper.ClassInfo(Borland.Delphi.Units.System.alc(Instance)).Assembly, ref Instance);
+        result = InternalReadComponentRes(ResName, BaseName, TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassReference(Instance)).Assembly, ref Instance);
         return result;
     }
 
@@ -539,14 +539,14 @@ public sealed partial class Classes {
         System.Reflection.Assembly assembly;
         System.ComponentModel.Component result;
         if (!(Instance is null)) {
-            assembly = TObjectHelper.ClassInfo(Borland.Delphi.Units.System.alc(Instance)).Assembly;
+            assembly = TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassReference(Instance)).Assembly;
         } else {
             assembly = System.Reflection.Assembly.GetEntryAssembly();
         }
         if (InternalReadComponentRes(ResName, BaseName, assembly, ref Instance)) {
             result = Instance;
         } else {
-            throw EResNotFound.CreateFmt(EResNotFound.ResNotFoundClass.Instance, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), new object[] { ResName });
+            throw EResNotFound.CreateFmt(EResNotFound.ResNotFoundClass.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), new object[] { ResName });
         }
         return result;
     }
@@ -557,7 +557,7 @@ public sealed partial class Classes {
         if (InternalReadComponentRes(ResName, HInstance, ref component)) {
             return component;
         } else {
-            throw EResNotFound.CreateFmt(EResNotFound.ResNotFoundClass.Instance, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), new object[] { ResName });
+            throw EResNotFound.CreateFmt(EResNotFound.ResNotFoundClass.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SResNotFound"), new object[] { ResName });
         }
     }
 
@@ -575,7 +575,7 @@ public sealed partial class Classes {
         TStream stream;
         stream = new TFileStream(FileName, fmCreate);
         try {
-            stream.WriteComponentRes(TObjectHelper.ClassName(Borland.Delphi.Units.System.alc(Instance)), Instance);
+            stream.WriteComponentRes(TObjectHelper.ClassName(Borland.Delphi.Units.System.GetClassReference(Instance)), Instance);
         } finally {
             stream.Free();
         }
@@ -636,7 +636,7 @@ public sealed partial class Classes {
     public static IDesignerNotify FindRootDesigner(System.MarshalByRefObject Obj) {
         IDesignerNotify result;
         if (!(Obj is null)) {
-            result = (Borland.Delphi.Units.System.akz(Obj, typeof(TPersistentHelper)) as IPersistentComponent).GetRootDesigner();
+            result = (Borland.Delphi.Units.System.GetClassHelper(Obj, typeof(TPersistentHelper)) as IPersistentComponent).GetRootDesigner();
         } else {
             result = null;
         }
@@ -663,7 +663,7 @@ public sealed partial class Classes {
     internal static void NotifyDesigner(System.MarshalByRefObject APersistent, System.MarshalByRefObject Item, TOperation Operation) {
         IDesignerNotify designer;
         if (!(APersistent is null)) {
-            designer = (Borland.Delphi.Units.System.akz(APersistent, typeof(TPersistentHelper)) as IPersistentComponent).GetRootDesigner();
+            designer = (Borland.Delphi.Units.System.GetClassHelper(APersistent, typeof(TPersistentHelper)) as IPersistentComponent).GetRootDesigner();
             if (!(designer is null)) {
                 designer.Notification(Item, Operation);
             }
@@ -688,7 +688,7 @@ public sealed partial class Classes {
 
     public static System.MarshalByRefObject GetUltimateOwner(System.MarshalByRefObject APersistent) {
         System.MarshalByRefObject result;
-        result = (Borland.Delphi.Units.System.akz(APersistent, typeof(TPersistentHelper)) as IPersistentComponent).GetOwner();
+        result = (Borland.Delphi.Units.System.GetClassHelper(APersistent, typeof(TPersistentHelper)) as IPersistentComponent).GetOwner();
         return result;
     }
 
@@ -923,11 +923,11 @@ public sealed partial class Classes {
     }
 
     internal static void PropValueError() {
-        ReadError(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyValue"));
+        ReadError(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyValue"));
     }
 
     internal static void PropertyNotFound([In] string Name) {
-        throw EStreamError.CreateFmt(EReadError.dk.aat, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new object[] { Name });
+        throw EStreamError.CreateFmt(EReadError.dk.aat, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new object[] { Name });
     }
 
     internal static void RemoveGlobalFixup(o Fixup) {
@@ -949,7 +949,7 @@ public sealed partial class Classes {
 
     public static bool AncestorIsValid(System.MarshalByRefObject Ancestor, System.ComponentModel.Component Root, System.ComponentModel.Component RootAncestor) {
         bool result;
-        result = !(Ancestor is null || RootAncestor is null || !TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.alc(Root), TObjectHelper.ClassType(RootAncestor)));
+        result = !(Ancestor is null || RootAncestor is null || !TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.GetClassReference(Root), TObjectHelper.ClassType(RootAncestor)));
         return result;
     }
 
@@ -1077,7 +1077,7 @@ public sealed partial class Classes {
             context.OnFindMethodName(context.Writer, Method, ref result);
         }
         if (Borland.Delphi.Units.System.aml(result, "") == 0) {
-            result = TObjectHelper.MethodName(Borland.Delphi.Units.System.alc(context.LookupRoot), Method.Code);
+            result = TObjectHelper.MethodName(Borland.Delphi.Units.System.GetClassReference(context.LookupRoot), Method.Code);
         }
         return result;
     }
@@ -1351,7 +1351,7 @@ public sealed partial class Classes {
                             }
                             WriteText(ref state, "'");
                             while (runStart < i) {
-                                WriteText(ref state, Borland.Delphi.Units.System.ank(text[runStart - 1]));
+                                WriteText(ref state, Borland.Delphi.Units.System.CharToString(text[runStart - 1]));
                                 runStart++;
                             }
                             WriteText(ref state, "'");
@@ -1442,7 +1442,7 @@ public sealed partial class Classes {
             args[1] = TypInfo.DotSep;
             args[2] = state.PropName;
             args[3] = typeText;
-            throw EStreamError.CreateFmt(EReadError.dk.aat, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SPropertyException"), args);
+            throw EStreamError.CreateFmt(EReadError.dk.aat, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SPropertyException"), args);
         }
     }
 
@@ -1586,7 +1586,7 @@ public sealed partial class Classes {
                     break;
                     case 'D':
                     case 'd':
-                    state.Writer.WriteDate(Borland.Delphi.TDateTime.op_Implicit(state.Parser.TokenFloat()));
+                    state.Writer.WriteDate((Borland.Delphi.TDateTime)state.Parser.TokenFloat());
                     break;
                     default:
                     state.Writer.WriteFloat(state.Parser.TokenFloat());
@@ -1652,7 +1652,7 @@ public sealed partial class Classes {
                 state.Writer.WriteBinary(new TStreamProc(state.Parser.HexToBinary));
                 break;
                 default:
-                state.Parser.Error(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidProperty"));
+                state.Parser.Error(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidProperty"));
                 break;
             }
             state.Parser.NextToken();
@@ -1736,7 +1736,7 @@ public sealed partial class Classes {
     internal static void ThrowComponentNameTooLong(byte Len, TStream Stream) {
         byte[] name = new byte[Len];
         Stream.Read(ref name, Len);
-        throw EParserError.CreateFmt(EParserError.EParserErrorMetaclass.Prototype, Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SComponentNameTooLong"), new object[] { Borland.Delphi.Units.System.StringOf(name) });
+        throw EParserError.CreateFmt(EParserError.EParserErrorMetaclass.Prototype, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SComponentNameTooLong"), new object[] { Borland.Delphi.Units.System.StringOf(name) });
     }
 
     public static void ObjectTextToResource(TStream Input, TStream Output) {
@@ -1830,7 +1830,7 @@ public sealed partial class Classes {
 
     public static bool CheckSynchronize([DefaultParameterValue(0)] int Timeout) {
         if (!object.Equals(System.Threading.Thread.CurrentThread, Borland.Delphi.Units.System.MainThread())) {
-            throw new EThread(Borland.Delphi.Units.System.ajp(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SCheckSynchronizeError"));
+            throw new EThread(Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SCheckSynchronizeError"));
         }
         if (Timeout > 0) {
             WaitForSyncEvent(Timeout);
@@ -1884,7 +1884,7 @@ public sealed partial class Classes {
             if ((TComponentHelper.get_ComponentState(ASender) & TComponentState.csInline) == 0 || OwnedBy(AComponent, ASender)) {
                 TComponentHelper.SetComponentState(TComponentHelper.get_Owner(ASender), TComponentHelper.get_ComponentState(TComponentHelper.get_Owner(ASender)) | TComponentState.csNotificationSent);
                 try {
-                    (Borland.Delphi.Units.System.akz(TComponentHelper.get_Owner(ASender), typeof(TComponentHelper)) as IComponentEditor).Notification(AComponent, Operation);
+                    (Borland.Delphi.Units.System.GetClassHelper(TComponentHelper.get_Owner(ASender), typeof(TComponentHelper)) as IComponentEditor).Notification(AComponent, Operation);
                     result = false;
                 } finally {
                     TComponentHelper.SetComponentState(TComponentHelper.get_Owner(ASender), TComponentHelper.get_ComponentState(TComponentHelper.get_Owner(ASender)) & ~TComponentState.csNotificationSent);
@@ -1912,7 +1912,7 @@ public sealed partial class Classes {
         if (AInstance is System.ComponentModel.Component) {
             System.ComponentModel.Component component = AInstance as System.ComponentModel.Component;
             System.ComponentModel.ISite site = component.Site;
-            if (site is null || TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.alc(site), TComponentSite.ComponentSiteClass.aan)) {
+            if (site is null || TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.GetClassReference(site), TComponentSite.ComponentSiteClass.Instance)) {
                 TComponentHelper.Destroying(component);
             }
         }

@@ -1,0 +1,49 @@
+using System.Threading;
+using Borland.Delphi;
+using Borland.Vcl;
+using Xunit;
+using Unit = Borland.Vcl.Units.Classes;
+
+namespace NetCustomUpload.Tests.Classes
+{
+	public class RegisteredList : TStringList
+	{
+	}
+
+	public class RegistryAndThreadTests
+	{
+		[Fact]
+		public void RegisteredClassesAreFoundByName()
+		{
+			ClassReference registered = Borland.Delphi.Units.System.GetClassReference(typeof(RegisteredList));
+			Unit.RegisterClass(registered);
+			Assert.Equal(registered, Unit.FindClass("registeredlist"));
+			Assert.Null(Unit.GetClass("NoSuchClass"));
+			Assert.Throws<EClassNotFound>(() => Unit.FindClass("NoSuchClass"));
+		}
+
+		class Worker : TThread
+		{
+			public Thread SyncThread;
+
+			public Worker() : base(false)
+			{
+			}
+
+			protected override void Execute()
+			{
+				Synchronize(() => SyncThread = Thread.CurrentThread);
+				ReturnValue = 42;
+			}
+		}
+
+		[Fact]
+		public void ThreadSynchronizesWithTheMainThreadAndReturnsItsValue()
+		{
+			Borland.Delphi.Units.System.MainThreadObject = Thread.CurrentThread;
+			Worker worker = new Worker();
+			Assert.Equal(42u, worker.WaitFor());
+			Assert.Same(Thread.CurrentThread, worker.SyncThread);
+		}
+	}
+}
