@@ -13,12 +13,6 @@ namespace Borland.Delphi
 	// Called before an object is freed, and for the Delphi name of a CLR class.
 	public delegate void TVCLFreeNotify(object AInstance);
 	public delegate string TVCLGetClassName(Type AType, string ASuggestedName);
-
-	// Marks a parameter, field or return value that carries a Delphi interface reference as an object.
-	[AttributeUsage(AttributeTargets.All)]
-	public sealed class IInterfaceAttribute : Attribute
-	{
-	}
 }
 
 namespace Borland.Delphi.Units
