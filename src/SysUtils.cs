@@ -260,7 +260,7 @@ namespace Borland.Vcl.Units
             Currency FloatToCurrRet = default;
             if (!TryFloatToCurr(Value, out FloatToCurrRet))
             {
-                ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidCurrency"), new object[] { FloatToStrF(Value, TFloatFormat.ffGeneral, 15, 0) });
+                ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidCurrency"), new object[] { FloatToStrF(Value, TFloatFormat.ffGeneral, 15, 0) });
             }
             return FloatToCurrRet;
         }
@@ -284,7 +284,7 @@ namespace Borland.Vcl.Units
         {
             if (ATimeStamp.Time < 0 || ATimeStamp.Date <= 0)
             {
-                ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidTimeStamp"), new object[] { ATimeStamp.Date, ATimeStamp.Time });
+                ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidTimeStamp"), new object[] { ATimeStamp.Date, ATimeStamp.Time });
             }
         }
 
@@ -715,11 +715,11 @@ namespace Borland.Vcl.Units
             bool ScanStringRet = default;
             int Result = default;
             ScanStringRet = false;
-            if (Borland.Delphi.Units.System.aml(Symbol, "") != 0)
+            if (Borland.Delphi.Units.System.CompareStrings(Symbol, "") != 0)
             {
                 ScanBlanks(S, ref Pos);
                 string X;
-                X = Borland.Delphi.Units.System.amx(S, Pos, Symbol != null ? Symbol.Length : 0);
+                X = Borland.Delphi.Units.System.Copy(S, Pos, Symbol != null ? Symbol.Length : 0);
                 Result = WideCompareText(Symbol, X);
                 if (Result == 0)
                 {
@@ -1039,7 +1039,7 @@ namespace Borland.Vcl.Units
             TDateTime StrToDateRet = default;
             if (!TryStrToDate(S, out StrToDateRet))
             {
-                ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidDate"), new object[] { S });
+                ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidDate"), new object[] { S });
             }
             return StrToDateRet;
         }
@@ -1052,7 +1052,7 @@ namespace Borland.Vcl.Units
             TDateTime StrToDateRet = default;
             if (!TryStrToDate(S, out StrToDateRet, FormatSettings))
             {
-                ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidDate"), new object[] { S });
+                ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidDate"), new object[] { S });
             }
             return StrToDateRet;
         }
@@ -1064,7 +1064,7 @@ namespace Borland.Vcl.Units
             TDateTime StrToDateRet = default;
             if (!TryStrToDate(S, out StrToDateRet, Provider))
             {
-                ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidDate"), new object[] { S });
+                ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidDate"), new object[] { S });
             }
             return StrToDateRet;
         }

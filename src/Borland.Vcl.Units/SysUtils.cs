@@ -18,7 +18,7 @@ namespace Borland.Vcl.Units {
       while (I < Len && C < MaxChars)
       {
         C++;
-        if (Borland.Delphi.Units.System.als(LeadBytes, S.Data[I - 1], 32))
+        if (Borland.Delphi.Units.System.InSet(LeadBytes, S.Data[I - 1], 32))
         {
           I = NextCharIndex(S, I);
         }
@@ -27,7 +27,7 @@ namespace Borland.Vcl.Units {
           I++;
         };
       };
-      if (C == MaxChars && I < Len && Borland.Delphi.Units.System.als(LeadBytes, S.Data[I - 1], 32))
+      if (C == MaxChars && I < Len && Borland.Delphi.Units.System.InSet(LeadBytes, S.Data[I - 1], 32))
       {
         I = NextCharIndex(S, I) - 1;
       };
@@ -91,7 +91,7 @@ namespace Borland.Vcl.Units {
             {
               do
               {
-                if (Borland.Delphi.Units.System.als(LeadBytes, S.Data[I - 1], 32))
+                if (Borland.Delphi.Units.System.InSet(LeadBytes, S.Data[I - 1], 32))
                 {
                   I = NextCharIndex(S, I);
                 }
@@ -163,7 +163,7 @@ namespace Borland.Vcl.Units {
       IntPtr P;
       IntPtr L;
       
-      L = Marshal.StringToHGlobalAnsi(Borland.Delphi.Units.System.ano(Str.Data));
+      L = Marshal.StringToHGlobalAnsi(Borland.Delphi.Units.System.BytesToString(Str.Data));
       try
       {
         P = new IntPtr(L.ToInt64() + Index - 1);
@@ -181,7 +181,7 @@ namespace Borland.Vcl.Units {
       int Result;
       
       Result = 1;
-      if (SysLocale.FarEast && Borland.Delphi.Units.System.als(LeadBytes, S.Data[Index - 1], 32))
+      if (SysLocale.FarEast && Borland.Delphi.Units.System.InSet(LeadBytes, S.Data[Index - 1], 32))
       {
         Result = StrCharLength(S, Index);
       };
@@ -201,7 +201,7 @@ namespace Borland.Vcl.Units {
       int Result;
       
       Result = Index + 1;
-      if (SysLocale.FarEast && Borland.Delphi.Units.System.als(LeadBytes, S.Data[Index - 1], 32))
+      if (SysLocale.FarEast && Borland.Delphi.Units.System.InSet(LeadBytes, S.Data[Index - 1], 32))
       {
         Result = Index + StrCharLength(S, Index);
       };
@@ -755,7 +755,7 @@ namespace Borland.Vcl.Units {
       else
       {
         AnsiString AnsiBuffer = default(AnsiString);
-        AnsiBuffer.Data = Borland.Delphi.Units.System.ann(Buffer);
+        AnsiBuffer.Data = Borland.Delphi.Units.System.StringToBytes(Buffer);
         Result = FileWrite(Handle, Borland.Delphi.Units.System.BytesOf(AnsiBuffer), Count);
       };
       return Result;
@@ -805,9 +805,9 @@ namespace Borland.Vcl.Units {
         System.IO.File.SetLastWriteTime(FileName, (DateTime) ATimeStamp);
       }
       catch (Exception E) {
-        Borland.Delphi.Units.System.ajo = E;
+        Borland.Delphi.Units.System.CurrentException = E;
         Result = ExceptionHelper.HResult(E);
-        Borland.Delphi.Units.System.ajo = null;
+        Borland.Delphi.Units.System.CurrentException = null;
       };
       return Result;
     }
@@ -991,9 +991,9 @@ namespace Borland.Vcl.Units {
         Result = 0;
       }
       catch (Exception E) {
-        Borland.Delphi.Units.System.ajo = E;
+        Borland.Delphi.Units.System.CurrentException = E;
         Result = ExceptionHelper.HResult(E);
-        Borland.Delphi.Units.System.ajo = null;
+        Borland.Delphi.Units.System.CurrentException = null;
       };
       return Result;
     }

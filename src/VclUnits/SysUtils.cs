@@ -14,7 +14,7 @@ namespace Borland.Vcl.Units
     {
       bool Result;
       if (!SysUtils.TryStrToBool(S, out Result, StrOnlyTest))
-        SysUtils.ConvertErrorFmt(DelphiSystem.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidBoolean"), new object[1]
+        SysUtils.ConvertErrorFmt(DelphiSystem.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidBoolean"), new object[1]
         { (object) S });
       return Result;
     }
@@ -141,17 +141,17 @@ namespace Borland.Vcl.Units
 
     internal static void AdjustFormatProvider(NumberFormatInfo AFormat, bool AdjustCurrencyFormat)
     {
-      if (DelphiSystem.aml(AFormat.CurrencyDecimalSeparator, SysUtils.DecimalSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.CurrencyDecimalSeparator, SysUtils.DecimalSeparator) != 0)
         AFormat.CurrencyDecimalSeparator = SysUtils.DecimalSeparator;
-      if (DelphiSystem.aml(AFormat.CurrencyGroupSeparator, SysUtils.ThousandSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.CurrencyGroupSeparator, SysUtils.ThousandSeparator) != 0)
         AFormat.CurrencyGroupSeparator = SysUtils.ThousandSeparator;
-      if (DelphiSystem.aml(AFormat.NumberDecimalSeparator, SysUtils.DecimalSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.NumberDecimalSeparator, SysUtils.DecimalSeparator) != 0)
         AFormat.NumberDecimalSeparator = SysUtils.DecimalSeparator;
-      if (DelphiSystem.aml(AFormat.NumberGroupSeparator, SysUtils.ThousandSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.NumberGroupSeparator, SysUtils.ThousandSeparator) != 0)
         AFormat.NumberGroupSeparator = SysUtils.ThousandSeparator;
       if (!AdjustCurrencyFormat)
         return;
-      if (DelphiSystem.aml(AFormat.CurrencySymbol, SysUtils.CurrencyString) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.CurrencySymbol, SysUtils.CurrencyString) != 0)
         AFormat.CurrencySymbol = SysUtils.CurrencyString;
       if (AFormat.CurrencyPositivePattern != SysUtils.CurrencyFormat)
         AFormat.CurrencyPositivePattern = SysUtils.CurrencyFormat;
@@ -164,17 +164,17 @@ namespace Borland.Vcl.Units
         bool AdjustCurrencyFormat,
         [In] TFormatSettings FormatSettings)
     {
-      if (DelphiSystem.aml(AFormat.CurrencyDecimalSeparator, FormatSettings.DecimalSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.CurrencyDecimalSeparator, FormatSettings.DecimalSeparator) != 0)
         AFormat.CurrencyDecimalSeparator = FormatSettings.DecimalSeparator;
-      if (DelphiSystem.aml(AFormat.CurrencyGroupSeparator, FormatSettings.ThousandSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.CurrencyGroupSeparator, FormatSettings.ThousandSeparator) != 0)
         AFormat.CurrencyGroupSeparator = FormatSettings.ThousandSeparator;
-      if (DelphiSystem.aml(AFormat.NumberDecimalSeparator, FormatSettings.DecimalSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.NumberDecimalSeparator, FormatSettings.DecimalSeparator) != 0)
         AFormat.NumberDecimalSeparator = FormatSettings.DecimalSeparator;
-      if (DelphiSystem.aml(AFormat.NumberGroupSeparator, FormatSettings.ThousandSeparator) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.NumberGroupSeparator, FormatSettings.ThousandSeparator) != 0)
         AFormat.NumberGroupSeparator = FormatSettings.ThousandSeparator;
       if (!AdjustCurrencyFormat)
         return;
-      if (DelphiSystem.aml(AFormat.CurrencySymbol, FormatSettings.CurrencyString) != 0)
+      if (DelphiSystem.CompareStrings(AFormat.CurrencySymbol, FormatSettings.CurrencyString) != 0)
         AFormat.CurrencySymbol = FormatSettings.CurrencyString;
       if (AFormat.CurrencyPositivePattern != FormatSettings.CurrencyFormat)
         AFormat.CurrencyPositivePattern = (int) FormatSettings.CurrencyFormat;
@@ -207,7 +207,7 @@ namespace Borland.Vcl.Units
       return Result;
     }
 
-    internal static void ThrowInvalidFormat() => throw new FormatException(DelphiSystem.ajp(typeof (DelphiSystem), "Borland.Delphi.System:SInvalidFormatString"));
+    internal static void ThrowInvalidFormat() => throw new FormatException(DelphiSystem.LoadResString(typeof (DelphiSystem), "Borland.Delphi.System:SInvalidFormatString"));
 
     public static uint FormatBuf(
         ref StringBuilder Buffer,
@@ -459,7 +459,7 @@ namespace Borland.Vcl.Units
     {
       double Value;
       if (!SysUtils.TryStrToFloat(S, out Value))
-        SysUtils.ConvertErrorFmt(DelphiSystem.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
+        SysUtils.ConvertErrorFmt(DelphiSystem.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
         { (object) S });
       return Value;
     }
@@ -471,7 +471,7 @@ namespace Borland.Vcl.Units
     {
       double Value;
       if (!SysUtils.TryStrToFloat(S, out Value, FormatSettings))
-        SysUtils.ConvertErrorFmt(DelphiSystem.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
+        SysUtils.ConvertErrorFmt(DelphiSystem.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
         { (object) S });
       return Value;
     }
@@ -481,7 +481,7 @@ namespace Borland.Vcl.Units
     {
       double Value;
       if (!SysUtils.TryStrToFloat(S, out Value, Provider))
-        SysUtils.ConvertErrorFmt(DelphiSystem.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
+        SysUtils.ConvertErrorFmt(DelphiSystem.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
         { (object) S });
       return Value;
     }
@@ -594,7 +594,7 @@ namespace Borland.Vcl.Units
     {
       Currency Value;
       if (!SysUtils.TryStrToCurr(S, out Value))
-        SysUtils.ConvertErrorFmt(DelphiSystem.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
+        SysUtils.ConvertErrorFmt(DelphiSystem.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
         { (object) S });
       return Value;
     }
@@ -605,7 +605,7 @@ namespace Borland.Vcl.Units
     {
       Currency Value;
       if (!SysUtils.TryStrToCurr(S, out Value, FormatSettings))
-        SysUtils.ConvertErrorFmt(DelphiSystem.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
+        SysUtils.ConvertErrorFmt(DelphiSystem.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
         { (object) S });
       return Value;
     }
@@ -614,7 +614,7 @@ namespace Borland.Vcl.Units
     {
       Currency Value;
       if (!SysUtils.TryStrToCurr(S, out Value, Provider))
-        SysUtils.ConvertErrorFmt(DelphiSystem.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
+        SysUtils.ConvertErrorFmt(DelphiSystem.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidFloat"), new object[1]
         { (object) S });
       return Value;
     }

@@ -79,7 +79,7 @@ namespace Borland.Vcl.Units
 
 		public static void ZeroDivideError()
 		{
-			throw new DivideByZeroException(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SDivByZero"));
+			throw new DivideByZeroException(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SDivByZero"));
 		}
 
 		#region routine UpperCase
@@ -203,7 +203,7 @@ namespace Borland.Vcl.Units
 		public static AnsiString AnsiUpperCase([In] AnsiString S)
 		{
 			AnsiString Result = default(AnsiString);
-			Result.Data = Borland.Delphi.Units.System.ann(WideUpperCase(Borland.Delphi.Units.System.ano(S.Data)));
+			Result.Data = Borland.Delphi.Units.System.StringToBytes(WideUpperCase(Borland.Delphi.Units.System.BytesToString(S.Data)));
 			return Result;
 		}
 
@@ -220,7 +220,7 @@ namespace Borland.Vcl.Units
 		public static AnsiString AnsiLowerCase([In] AnsiString S)
 		{
 			AnsiString Result = default(AnsiString);
-			Result.Data = Borland.Delphi.Units.System.ann(WideLowerCase(Borland.Delphi.Units.System.ano(S.Data)));
+			Result.Data = Borland.Delphi.Units.System.StringToBytes(WideLowerCase(Borland.Delphi.Units.System.BytesToString(S.Data)));
 			return Result;
 		}
 
@@ -236,8 +236,8 @@ namespace Borland.Vcl.Units
 
 		public static int AnsiCompareStr([In] AnsiString S1, [In] AnsiString S2)
 		{
-			int Result = WideCompareStr(Borland.Delphi.Units.System.ano(S1.Data),
-				Borland.Delphi.Units.System.ano(S2.Data));
+			int Result = WideCompareStr(Borland.Delphi.Units.System.BytesToString(S1.Data),
+				Borland.Delphi.Units.System.BytesToString(S2.Data));
 			return Result;
 		}
 
@@ -253,7 +253,7 @@ namespace Borland.Vcl.Units
 
 		public static bool AnsiSameStr([In] AnsiString S1, [In] AnsiString S2)
 		{
-			bool Result = WideCompareStr(Borland.Delphi.Units.System.ano(S1.Data), Borland.Delphi.Units.System.ano(S2.Data)) == 0;
+			bool Result = WideCompareStr(Borland.Delphi.Units.System.BytesToString(S1.Data), Borland.Delphi.Units.System.BytesToString(S2.Data)) == 0;
 			return Result;
 		}
 
@@ -269,8 +269,8 @@ namespace Borland.Vcl.Units
 
 		public static int AnsiCompareText([In] AnsiString S1, [In] AnsiString S2)
 		{
-			int Result = WideCompareText(Borland.Delphi.Units.System.ano(S1.Data),
-				Borland.Delphi.Units.System.ano(S2.Data));
+			int Result = WideCompareText(Borland.Delphi.Units.System.BytesToString(S1.Data),
+				Borland.Delphi.Units.System.BytesToString(S2.Data));
 			return Result;
 		}
 
@@ -286,7 +286,7 @@ namespace Borland.Vcl.Units
 
 		public static bool AnsiSameText([In] AnsiString S1, [In] AnsiString S2)
 		{
-			bool Result = WideCompareText(Borland.Delphi.Units.System.ano(S1.Data), Borland.Delphi.Units.System.ano(S2.Data)) == 0;
+			bool Result = WideCompareText(Borland.Delphi.Units.System.BytesToString(S1.Data), Borland.Delphi.Units.System.BytesToString(S2.Data)) == 0;
 			return Result;
 		}
 
@@ -436,9 +436,9 @@ namespace Borland.Vcl.Units
                     TMbcsByteType b = ByteType(S, Result);
                     if ((b != TMbcsByteType.mbTrailByte) &&
                         (Windows.CompareStringA(1024u, 0u,
-                            Borland.Delphi.Units.System.ano(Borland.Delphi.Units.System.amw(S.Data, Result, (int)Substr_Len)),
+                            Borland.Delphi.Units.System.BytesToString(Borland.Delphi.Units.System.amw(S.Data, Result, (int)Substr_Len)),
                             (int)Substr_Len,
-                            Borland.Delphi.Units.System.ano(Substr.Data),
+                            Borland.Delphi.Units.System.BytesToString(Substr.Data),
                             (int)Substr_Len) == 2))
                     {
                         return Result;
@@ -485,7 +485,7 @@ namespace Borland.Vcl.Units
         public static AnsiString AnsiQuotedStr([In] AnsiString S, AnsiChar Quote)
         {
             AnsiString Result = default(AnsiString);
-            Result.Data = Borland.Delphi.Units.System.ann(QuotedStr(Borland.Delphi.Units.System.ano(S.Data), (char)(byte)Quote));
+            Result.Data = Borland.Delphi.Units.System.StringToBytes(QuotedStr(Borland.Delphi.Units.System.BytesToString(S.Data), (char)(byte)Quote));
             return Result;
         }
 
@@ -557,9 +557,9 @@ namespace Borland.Vcl.Units
             AnsiString result;
             string temp;
             int i = 1;
-            temp = DequotedStr(Borland.Delphi.Units.System.ano(S.Data), (char)(byte)AQuote, ref i);
-            result.Data = Borland.Delphi.Units.System.ann(temp);
-            if (Borland.Delphi.Units.System.ano(result.Data) == " ")
+            temp = DequotedStr(Borland.Delphi.Units.System.BytesToString(S.Data), (char)(byte)AQuote, ref i);
+            result.Data = Borland.Delphi.Units.System.StringToBytes(temp);
+            if (Borland.Delphi.Units.System.BytesToString(result.Data) == " ")
                 result = S;
             return result;
         }
@@ -713,7 +713,7 @@ namespace Borland.Vcl.Units
             {
                 WideBreakChars[i] = (char)(byte)BreakChars[i];
             }
-            Result = WrapText(Borland.Delphi.Units.System.ano(Line.Data), Borland.Delphi.Units.System.ano(BreakStr.Data),
+            Result = WrapText(Borland.Delphi.Units.System.BytesToString(Line.Data), Borland.Delphi.Units.System.BytesToString(BreakStr.Data),
                 WideBreakChars, MaxCol);
             return Result;
         }
@@ -823,7 +823,7 @@ namespace Borland.Vcl.Units
                 int _Code = 0;
                 Result = Borland.Delphi.Units.System.ajy(S, ref _Code);
                 if (_Code != 0) {
-                    ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
+                    ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
             };
             return Result;
@@ -857,7 +857,7 @@ namespace Borland.Vcl.Units
                 int _Code = 0;
                 Result = Borland.Delphi.Units.System.ajz(S, ref _Code);
                 if (_Code != 0) {
-                    ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
+                    ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
             };
             return Result;
@@ -891,7 +891,7 @@ namespace Borland.Vcl.Units
                 int _Code = 0;
                 Result = Borland.Delphi.Units.System.aka(S, ref _Code);
                 if (_Code != 0) {
-                    ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
+                    ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
             };
             return Result;
@@ -925,7 +925,7 @@ namespace Borland.Vcl.Units
                 int _Code = 0;
                 Result = Borland.Delphi.Units.System.akb(S, ref _Code);
                 if (_Code != 0) {
-                    ConvertErrorFmt(Borland.Delphi.Units.System.ajp(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
+                    ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
             };
             return Result;

@@ -1,0 +1,63 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace NetCustomUpload.Tests.SysUtils
+{
+	using SysUtils = Borland.Vcl.Units.SysUtils;
+
+	public class FilesAndPathsTests : IDisposable
+	{
+		readonly string folder = Path.Combine(Path.GetTempPath(), "sysutils-" + Guid.NewGuid().ToString("N"));
+
+		public void Dispose()
+		{
+			if (Directory.Exists(folder))
+				Directory.Delete(folder, true);
+		}
+
+		[Fact]
+		public void PartsOfAFileName()
+		{
+			string name = Path.Combine("uploads", "report.tar.gz");
+			Assert.Equal("report.tar.gz", SysUtils.ExtractFileName(name));
+			Assert.Equal(".gz", SysUtils.ExtractFileExt(name));
+			Assert.Equal(Path.Combine("uploads", "report.tar.bak"), SysUtils.ChangeFileExt(name, ".bak"));
+			Assert.Equal("uploads" + Path.DirectorySeparatorChar, SysUtils.IncludeTrailingPathDelimiter("uploads"));
+			Assert.Equal("uploads" + Path.DirectorySeparatorChar, SysUtils.IncludeTrailingPathDelimiter("uploads" + Path.DirectorySeparatorChar));
+		}
+
+		[Fact]
+		public void ForceDirectoriesThenRemoveDir()
+		{
+			string deep = Path.Combine(folder, "a", "b");
+			Assert.False(SysUtils.DirectoryExists(deep));
+			Assert.True(SysUtils.ForceDirectories(deep));
+			Assert.True(SysUtils.DirectoryExists(deep));
+			Assert.False(SysUtils.FileExists(deep));
+			Assert.True(SysUtils.RemoveDir(deep, false));
+			Assert.False(SysUtils.DirectoryExists(deep));
+			Assert.False(SysUtils.RemoveDir(deep, false));
+		}
+
+		[Fact]
+		public void WriteSeekAndReadAFile()
+		{
+			Directory.CreateDirectory(folder);
+			string file = Path.Combine(folder, "data.bin");
+			FileStream handle = SysUtils.FileCreate(file);
+			Assert.True(SysUtils.FileExists(file));
+			Assert.Equal(4, SysUtils.FileWrite(handle, 123456, 4));
+			Assert.Equal(5, SysUtils.FileWrite(handle, "hello", 5));
+			Assert.Equal(4, SysUtils.FileSeek(handle, 4, 0));
+			string text = null;
+			Assert.Equal(5, SysUtils.FileRead(handle, ref text, 5));
+			Assert.Equal("hello", text);
+			Assert.Equal(0, SysUtils.FileSeek(handle, 0, 0));
+			int number = 0;
+			Assert.Equal(4, SysUtils.FileRead(handle, ref number, 4));
+			Assert.Equal(123456, number);
+			SysUtils.FileClose(handle);
+		}
+	}
+}

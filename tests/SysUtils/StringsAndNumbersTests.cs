@@ -1,0 +1,68 @@
+using System;
+using Borland.Vcl;
+using Xunit;
+
+namespace NetCustomUpload.Tests.SysUtils
+{
+	using SysUtils = Borland.Vcl.Units.SysUtils;
+
+	public class StringsAndNumbersTests
+	{
+		static TFormatSettings CommaDecimals()
+		{
+			return new TFormatSettings { DecimalSeparator = ",", ThousandSeparator = ".", CurrencyString = "EUR" };
+		}
+
+		[Fact]
+		public void FormatFillsInArgumentsAndRefusesABadSpecifier()
+		{
+			Assert.Equal("3 files, a.txt, 2.50", SysUtils.Format("%d files, %s, %.2f", 3, "a.txt", 2.5));
+			Assert.Equal("100%", SysUtils.Format("%d%%", 100));
+			Assert.Throws<FormatException>(() => SysUtils.Format("%z", 1));
+		}
+
+		[Fact]
+		public void IntegersToAndFromText()
+		{
+			Assert.Equal("-42", SysUtils.IntToStr(-42));
+			Assert.Equal(123, SysUtils.StrToInt("123"));
+			Assert.Equal(31, SysUtils.StrToInt("$1F"));
+			Assert.Equal(7, SysUtils.StrToIntDef("7x", 7));
+			int Value;
+			Assert.True(SysUtils.TryStrToInt("-2147483648", out Value));
+			Assert.Equal(int.MinValue, Value);
+			Assert.False(SysUtils.TryStrToInt("2147483648", out Value));
+			Assert.Equal("'12a' is not a valid integer value", Assert.Throws<EConvertError>(() => SysUtils.StrToInt("12a")).Message);
+		}
+
+		[Fact]
+		public void FloatsWithTheDecimalSeparatorOfFormatSettings()
+		{
+			Assert.Equal(1234.5, SysUtils.StrToFloat("1234,5", CommaDecimals()));
+			Assert.Equal("1.234,50", SysUtils.FloatToStrF(1234.5, TFloatFormat.ffNumber, 15, 2, CommaDecimals()));
+			Assert.Equal("0,13", SysUtils.FloatToStrF(0.125, TFloatFormat.ffFixed, 15, 2, CommaDecimals()));
+			Assert.Throws<EConvertError>(() => SysUtils.StrToFloat("1.5x", CommaDecimals()));
+		}
+
+		[Fact]
+		public void BooleansFromText()
+		{
+			Assert.True(SysUtils.StrToBool("true"));
+			Assert.False(SysUtils.StrToBool("0"));
+			Assert.Equal("'maybe' is not a valid boolean value", Assert.Throws<EConvertError>(() => SysUtils.StrToBool("maybe")).Message);
+		}
+
+		[Fact]
+		public void TrimCompareQuoteAndReplace()
+		{
+			Assert.Equal("a b", SysUtils.Trim(" \t a b \r\n"));
+			Assert.Equal(0, SysUtils.CompareText("Upload", "uPLOAD"));
+			Assert.True(SysUtils.CompareText("abc", "ABD") < 0);
+			Assert.Equal("'it''s'", SysUtils.QuotedStr("it's"));
+			Assert.Equal("it's", SysUtils.AnsiDequotedStr("'it''s'", '\''));
+			Assert.Equal("a+b-c", SysUtils.StringReplace("a-b-c", "-", "+", 0));
+			Assert.Equal("a+b+c", SysUtils.StringReplace("a-b-c", "-", "+", TReplaceFlags.rfReplaceAll));
+			Assert.Equal("x-x", SysUtils.StringReplace("Ab-aB", "ab", "x", TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase));
+		}
+	}
+}
