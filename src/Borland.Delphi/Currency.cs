@@ -7,10 +7,9 @@ namespace Borland.Delphi
 {
 	public partial struct Currency
 	{
-		decimal FValue;
 
-		public static implicit operator decimal(Currency A) { return A.FValue; }
-		public static implicit operator Currency(decimal A) { Currency R; R.FValue = decimal.Round(A, 4); return R; }
+		public static implicit operator decimal(Currency A) { return A.Value; }
+		public static implicit operator Currency(decimal A) { Currency R; R.Value = decimal.Round(A, 4); return R; }
 
 		// A double beyond what a decimal holds gives the decimal's bound, which lies
 		// outside MinValue..MaxValue, so that range checks can catch it.
@@ -35,8 +34,8 @@ namespace Borland.Delphi
 		// The format of the general form: no more decimals than the value has.
 		public string GeneralFormatString() { return "0.####"; }
 
-		public string ToString(string Format, IFormatProvider Provider) { return FValue.ToString(Format, Provider); }
+		public string ToString(string Format, IFormatProvider Provider) { return Value.ToString(Format, Provider); }
 
-		public override string ToString() { return FValue.ToString(CultureInfo.CurrentCulture); }
+		public override string ToString() { return Value.ToString(CultureInfo.CurrentCulture); }
 	}
 }

@@ -5,17 +5,17 @@ using System;
 using System.Globalization;
 using Borland.Vcl;
 using Borland.Vcl.Units;
+using Math = System.Math;
 
 namespace Borland.Delphi
 {
 	public partial struct TDateTime
 	{
 		const double MSecsPerDay = 86400000.0;
-		double FValue;
 
-		public static implicit operator TDateTime(double A) { TDateTime R; R.FValue = A; return R; }
-		public static implicit operator double(TDateTime A) { return A.FValue; }
-		public static explicit operator DateTime(TDateTime A) { return DateTime.FromOADate(A.FValue); }
+		public static implicit operator TDateTime(double A) { TDateTime R; R.Value = A; return R; }
+		public static implicit operator double(TDateTime A) { return A.Value; }
+		public static explicit operator DateTime(TDateTime A) { return DateTime.FromOADate(A.Value); }
 		public static explicit operator TDateTime(DateTime A) { return A.ToOADate(); }
 
 		// 0100-01-01 00:00 and 9999-12-31 23:59:59.999, the range of a TDateTime.
@@ -98,10 +98,10 @@ namespace Borland.Delphi
 			MSec = (ushort)T.Milliseconds;
 		}
 
-		public long Trunc() { return (long)Math.Truncate(FValue); }
+		public long Trunc() { return (long)Math.Truncate(Value); }
 
 		// The fraction: the time of day, negative for a date before 1899-12-30.
-		public TDateTime Time() { return FValue - Math.Truncate(FValue); }
+		public TDateTime Time() { return Value - Math.Truncate(Value); }
 
 		// 1 = Sunday ... 7 = Saturday.
 		public int DayOfWeek() { return (int)((DateTime)this).DayOfWeek + 1; }

@@ -20,6 +20,6 @@ namespace Borland.Vcl
 	// The ANSI code page's information, whose lead bytes make SysUtils.LeadBytes.
 	internal struct CodePageHolder
 	{
-		public _cpinfo AnsiCPInfo;
+		public Windows._cpinfo AnsiCPInfo;
 	}
 }
