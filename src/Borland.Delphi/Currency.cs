@@ -10,6 +10,7 @@ namespace Borland.Delphi
 
 		public static implicit operator decimal(Currency A) { return A.Value; }
 		public static implicit operator Currency(decimal A) { Currency R; R.Value = decimal.Round(A, 4); return R; }
+		public static explicit operator double(Currency A) { return (double)A.Value; }
 
 		// A double beyond what a decimal holds gives the decimal's bound, which lies
 		// outside MinValue..MaxValue, so that range checks can catch it.
