@@ -71,7 +71,7 @@ namespace NetCustomUpload.Tests.TypInfo
 			Assert.Same(sample.Child, TypInfoUnit.GetObjectProp(sample, "Child"));
 		}
 
-		[Fact(Skip = "waits for merge")]
+		[Fact]
 		public void PropValuesAsVariants()
 		{
 			TypInfoUnit.SetPropValue(sample, "Count", 5);
@@ -96,7 +96,7 @@ namespace NetCustomUpload.Tests.TypInfo
 			Assert.Equal("Property is read-only", Assert.Throws<EPropReadOnly>(() => TypInfoUnit.SetOrdProp(sample, "Id", 1)).Message);
 		}
 
-		[Fact(Skip = "waits for merge")]
+		[Fact]
 		public void UnknownPropertyNameRaisesEPropertyError()
 		{
 			Assert.Equal("Property Missing does not exist", Assert.Throws<EPropertyError>(() => TypInfoUnit.GetOrdProp(sample, "Missing")).Message);

@@ -1,27 +1,10 @@
 // TEMPORARY: stand-ins for the names that TypInfo.cs uses from other areas, so that the
-// TypInfo unit builds and can be tested on its own branch. Signatures only: every body
-// throws. The merge deletes this file and uses the real declarations instead.
+// TypInfo unit builds and can be tested on its own branch. The SysUtils and StrUtils
+// stand-ins went with the sysutils merge; what is left waits for System/Classes.cs and COM.
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Borland.Delphi;
-
-namespace Borland.Delphi
-{
-	// SysUtils area.
-	public partial struct TDateTime
-	{
-		public static explicit operator double(TDateTime A) { throw new NotImplementedException(); }
-		public static explicit operator TDateTime(double A) { throw new NotImplementedException(); }
-	}
-
-	// SysUtils area.
-	public partial struct Currency
-	{
-		public static explicit operator double(Currency A) { throw new NotImplementedException(); }
-		public static explicit operator Currency(double A) { throw new NotImplementedException(); }
-	}
-}
 
 namespace Borland.Vcl
 {
@@ -79,29 +62,4 @@ namespace Borland.Vcl
 		bool GetMethodProp(object AInstance, MemberInfo APropInfo, out TMethod AMethod);
 		bool SetMethodProp(object AInstance, MemberInfo APropInfo, [In] TMethod AMethod);
 	}
-
-	// SysUtils area.
-	public static class ExceptionHelper
-	{
-		public static Exception CreateFmt(ClassReference Self, string Msg, params object[] Args) { throw new NotImplementedException(); }
-	}
-
-}
-
-namespace Borland.Vcl.Units
-{
-	// SysUtils area.
-	public sealed partial class SysUtils
-	{
-		public static bool StrToBool(string S, bool StrOnlyTest = false) { throw new NotImplementedException(); }
-		public static int StrToInt(string S) { throw new NotImplementedException(); }
-	}
-
-	// StrUtils area.
-	public sealed class StrUtils
-	{
-		public static bool StartsStr(string ASubText, string AText) { throw new NotImplementedException(); }
-		public static bool EndsStr(string ASubText, string AText) { throw new NotImplementedException(); }
-	}
-
 }
