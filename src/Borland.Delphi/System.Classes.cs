@@ -79,10 +79,5 @@ namespace Borland.Delphi.Units
 			return Size >= 4 ? Value : Value & (uint)((1L << (Size * 8)) - 1);
 		}
 
-		// A character as a one-character string.
-		public static string CharToString(char C)
-		{
-			return new string(C, 1);
-		}
 	}
 }

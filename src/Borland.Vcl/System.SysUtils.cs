@@ -1111,7 +1111,7 @@ namespace Borland.Vcl.Units
 		{
 			/*var*/
 			bool result =
-				Type.GetTypeFromHandle(IID).IsAssignableFrom(AClass.InstanceType);
+				Type.GetTypeFromHandle(IID).IsAssignableFrom(AClass.InstanceType());
 			return result;
 		}
 

@@ -208,7 +208,7 @@ namespace Borland.Vcl.Units
 			{
 				Group Result = null;
 				foreach (Group group in FGroups)
-					if (group.GroupClass.InstanceType.IsAssignableFrom(AClass.InstanceType) && (Result == null || Result.GroupClass.InstanceType.IsAssignableFrom(group.GroupClass.InstanceType)))
+					if (group.GroupClass.InstanceType().IsAssignableFrom(AClass.InstanceType()) && (Result == null || Result.GroupClass.InstanceType().IsAssignableFrom(group.GroupClass.InstanceType())))
 						Result = group;
 				return Result ?? FGroups[0];
 			}
@@ -276,7 +276,7 @@ namespace Borland.Vcl.Units
 				Group Result = new Group();
 				Result.GroupClass = AClass;
 				foreach (ClassReference classRef in parent.Classes.ToArray())
-					if (AClass.InstanceType.IsAssignableFrom(classRef.InstanceType))
+					if (AClass.InstanceType().IsAssignableFrom(classRef.InstanceType()))
 					{
 						parent.Classes.Remove(classRef);
 						Result.Classes.Add(classRef);

@@ -680,8 +680,8 @@ namespace Borland.Vcl
 
 		internal static Component CreateComponent(ClassReference AClass, Component AOwner)
 		{
-			ConstructorInfo constructor = AClass.InstanceType.GetConstructor(new Type[] { typeof(Component) });
-			Component Result = constructor != null ? (Component)constructor.Invoke(new object[] { AOwner }) : (Component)AClass.InstanceType.GetConstructor(Type.EmptyTypes).Invoke(null);
+			ConstructorInfo constructor = AClass.InstanceType().GetConstructor(new Type[] { typeof(Component) });
+			Component Result = constructor != null ? (Component)constructor.Invoke(new object[] { AOwner }) : (Component)AClass.InstanceType().GetConstructor(Type.EmptyTypes).Invoke(null);
 			if (AOwner != null && TComponentHelper.get_Owner(Result) == null)
 				TComponentHelper.InsertComponent(AOwner, Result);
 			return Result;
