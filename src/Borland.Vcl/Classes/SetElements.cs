@@ -1,4 +1,5 @@
-// The element types of the Classes unit's sets (the set types themselves are [Flags] enums).
+// The element types of the sets that System/Classes.cs and Borland.Vcl.cs declare (the set
+// types themselves are [Flags] enums).
 namespace Borland.Vcl
 {
 	public enum ComponentState : byte
@@ -20,5 +21,16 @@ namespace Borland.Vcl
 	public enum StringListStyle : byte
 	{
 		sdDelimiter, sdQuoteChar, sdNameValueSeparator, sdLineBreak, sdStrictDelimiter
+	}
+
+	public enum ReplaceFlags : byte
+	{
+		rfReplaceAll, rfIgnoreCase
+	}
+
+	public enum OwnerDrawState : byte
+	{
+		odSelected, odGrayed, odDisabled, odChecked, odFocused, odDefault, odHotLight, odInactive,
+		odNoAccel, odNoFocusRect, odReserved1, odReserved2, odComboBoxEdit
 	}
 }

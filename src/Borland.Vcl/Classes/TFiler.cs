@@ -146,7 +146,7 @@ namespace Borland.Vcl
 		public void WriteStr([In] string Value)
 		{
 			byte[] bytes = Borland.Delphi.Units.System.AnsiEncoding.GetBytes(Value);
-			int length = Math.Min(bytes.Length, 255);
+			int length = global::System.Math.Min(bytes.Length, 255);
 			WriteBytes(new byte[] { (byte)length });
 			FStream.WriteBuffer(bytes, 0, length);
 		}
@@ -247,7 +247,7 @@ namespace Borland.Vcl
 		public void WriteCurrency(Borland.Delphi.Currency Value)
 		{
 			WriteValue(TValueType.vaCurrency);
-			WriteBytes(BitConverter.GetBytes((long)Math.Round((double)Value * 10000)));
+			WriteBytes(BitConverter.GetBytes((long)global::System.Math.Round((double)Value * 10000)));
 		}
 
 		public void WriteDate(Borland.Delphi.TDateTime Value)
@@ -536,7 +536,7 @@ namespace Borland.Vcl
 					byte[] bytes = ReadBytes(10);
 					ulong mantissa = BitConverter.ToUInt64(bytes, 0);
 					int exponent = BitConverter.ToUInt16(bytes, 8) & 0x7FFF;
-					double Result = exponent == 0x7FFF ? (mantissa << 1 == 0 ? double.PositiveInfinity : double.NaN) : mantissa * Math.Pow(2, exponent - 16383 - 63);
+					double Result = exponent == 0x7FFF ? (mantissa << 1 == 0 ? double.PositiveInfinity : double.NaN) : mantissa * global::System.Math.Pow(2, exponent - 16383 - 63);
 					return (bytes[9] & 0x80) != 0 ? -Result : Result;
 				case TValueType.vaDouble:
 					return BitConverter.ToDouble(ReadBytes(8), 0);

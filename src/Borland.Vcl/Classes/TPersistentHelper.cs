@@ -12,11 +12,6 @@ using Borland.Vcl.Units;
 
 namespace Borland.Vcl
 {
-	public interface IDesignerNotify
-	{
-		void Notification(MarshalByRefObject AnObject, TOperation Operation);
-	}
-
 	public interface IPersistentComponent
 	{
 		void Assign(MarshalByRefObject Source);

@@ -35,7 +35,7 @@ namespace Borland.Vcl
 		public int Read(ref byte Value, int Count)
 		{
 			byte[] bytes = new byte[1];
-			int Result = Read(ref bytes, 0, Math.Min(Count, 1));
+			int Result = Read(ref bytes, 0, global::System.Math.Min(Count, 1));
 			Value = bytes[0];
 			return Result;
 		}
@@ -44,7 +44,7 @@ namespace Borland.Vcl
 		public int Read(ref int Value, int Count)
 		{
 			byte[] bytes = new byte[4];
-			int Result = Read(ref bytes, 0, Math.Min(Count, 4));
+			int Result = Read(ref bytes, 0, global::System.Math.Min(Count, 4));
 			Value = BitConverter.ToInt32(bytes, 0);
 			return Result;
 		}
@@ -95,10 +95,10 @@ namespace Borland.Vcl
 				Count = Source.Size;
 			}
 			long Result = Count;
-			byte[] buffer = new byte[Math.Min(Count, 61440)];
+			byte[] buffer = new byte[global::System.Math.Min(Count, 61440)];
 			while (Count > 0)
 			{
-				int chunk = (int)Math.Min(Count, buffer.Length);
+				int chunk = (int)global::System.Math.Min(Count, buffer.Length);
 				Source.ReadBuffer(ref buffer, 0, chunk);
 				WriteBuffer(buffer, 0, chunk);
 				Count -= chunk;
@@ -209,7 +209,7 @@ namespace Borland.Vcl
 
 		public override int Read(ref byte[] Buffer, int Offset, int Count)
 		{
-			int Result = (int)Math.Max(0, Math.Min(Count, FSize - FPosition));
+			int Result = (int)global::System.Math.Max(0, global::System.Math.Min(Count, FSize - FPosition));
 			Array.Copy(FMemory, FPosition, Buffer, Offset, Result);
 			FPosition += Result;
 			return Result;
@@ -219,7 +219,7 @@ namespace Borland.Vcl
 		{
 			long end = FPosition + Count;
 			if (end > FMemory.Length)
-				Array.Resize(ref FMemory, (int)Math.Max(end, FMemory.Length * 2L));
+				Array.Resize(ref FMemory, (int)global::System.Math.Max(end, FMemory.Length * 2L));
 			Array.Copy(Buffer, Offset, FMemory, FPosition, Count);
 			FPosition = end;
 			if (end > FSize)
@@ -266,7 +266,7 @@ namespace Borland.Vcl
 		{
 			FFileName = FileName;
 			FileShare[] shares = { FileShare.ReadWrite, FileShare.None, FileShare.Read, FileShare.Write, FileShare.ReadWrite };
-			FileShare share = shares[Math.Min((Mode >> 4) & 7, 4)];
+			FileShare share = shares[global::System.Math.Min((Mode >> 4) & 7, 4)];
 			if (Mode == Classes.fmCreate)
 			{
 				try
@@ -283,7 +283,7 @@ namespace Borland.Vcl
 				FileAccess[] accesses = { FileAccess.Read, FileAccess.Write, FileAccess.ReadWrite };
 				try
 				{
-					FHandle = new FileStream(FileName, FileMode.Open, accesses[Math.Min(Mode & 3, 2)], share);
+					FHandle = new FileStream(FileName, FileMode.Open, accesses[global::System.Math.Min(Mode & 3, 2)], share);
 				}
 				catch (Exception e)
 				{

@@ -33,32 +33,3 @@ namespace Borland.Vcl
 		public double DPos;
 	}
 }
-
-namespace Borland.Vcl
-{
-	// The enumerations of the Math unit (System/Classes.cs declares them too, but that file
-	// is out of the build).
-	public enum TPaymentTime : byte
-	{
-		ptEndOfPeriod = 0,
-		ptStartOfPeriod = 1,
-	}
-
-	// The power of ten that RoundTo and SimpleRoundTo round to.
-	[TSubrange]
-	[TInt32Subrange(-37, 37, typeof(sbyte))]
-	public enum TRoundToRange : sbyte
-	{
-		MinValue = -37,
-		MaxValue = 37,
-	}
-
-	// The sign of a value: -1, 0 or 1.
-	[TSubrange]
-	[TInt32Subrange(-1, 1, typeof(sbyte))]
-	public enum TValueSign : sbyte
-	{
-		MinValue = -1,
-		MaxValue = 1,
-	}
-}

@@ -162,13 +162,3 @@ namespace Borland.Vcl
 		}
 	}
 }
-
-namespace Borland.Vcl
-{
-	// How one value relates to another: the subrange -1..1 of the Types unit.
-	public enum TValueRelationship : sbyte
-	{
-		MinValue = -1,
-		MaxValue = 1,
-	}
-}

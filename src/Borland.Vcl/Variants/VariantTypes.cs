@@ -1,22 +1,10 @@
-// The Variants unit's enums (System/Classes.cs, not yet in the build, declares them too)
-// and its exceptions.
+// The Variants unit's exceptions.
 using System;
 using Borland.Delphi;
 using Borland.Vcl.Units;
 
 namespace Borland.Vcl
 {
-	// The kinds of value that variant operations coerce their operands to.
-	public enum TSimpleType : byte
-	{
-		stErr, stEmp, stNul, stBoo, stI32, stU32, stI64, stU64, stDec, stDtm, stDbl, stStr, stObj
-	}
-
-	public enum TVariantRelationship : byte
-	{
-		vrEqual, vrLessThan, vrGreaterThan, vrNotEqual
-	}
-
 	[TUnitName("Borland.Vcl.Variants")]
 	public class EVariantError : Exception
 	{

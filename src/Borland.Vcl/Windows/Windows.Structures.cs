@@ -15,12 +15,16 @@ namespace Borland.Vcl.Units
 		public const uint MB_ICONHAND = 0x10;
 		public const uint MB_TASKMODAL = 0x2000;
 
+		// SetWindowLong for the window procedures that WinUtils makes (Borland.Vcl.TFNWndProc).
+		[System.Security.SuppressUnmanagedCodeSecurity, DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true, EntryPoint = "SetWindowLong")]
+		internal extern static IntPtr SetWindowLong([HWND] uint hWnd, int nIndex, Borland.Vcl.TFNWndProc dwNewLong);
+
 		// A window class for RegisterClass.
 		[StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
 		public struct tagWNDCLASS
 		{
 			public uint style;
-			public TFNWndProc lpfnWndProc;
+			public Borland.Vcl.TFNWndProc lpfnWndProc;
 			public int cbClsExtra;
 			public int cbWndExtra;
 			[HINST] public int hInstance;

@@ -1123,9 +1123,9 @@ public sealed partial class Classes {
             context.AncestorValid = AncestorIsValid(context.Ancestor, context.Root, context.RootAncestor);
             result = true;
             if (TypInfo.CanRead(context.PropInfo)) {
-                if (TypInfo.CanWrite(context.PropInfo) || (TTypeInfoHelper.Kind(TPropInfoHelper.PropType(context.PropInfo)) == TTypeKind.tkClass && TypInfo.GetObjectProp(context.Instance, context.PropInfo, null) is System.ComponentModel.Component && (TComponentHelper.get_ComponentStyle(TypInfo.GetObjectProp(context.Instance, context.PropInfo, null) as System.ComponentModel.Component) & TComponentStyle.csSubComponent) != 0)) {
-                    System.Type propType = TPropInfoHelper.PropType(context.PropInfo);
-                    switch (TTypeInfoHelper.Kind(propType)) {
+                if (TypInfo.CanWrite(context.PropInfo) || (TTypeInfoHelper.TypeKind(TPropInfoHelper.TypeInfo(context.PropInfo)) == TTypeKind.tkClass && TypInfo.GetObjectProp(context.Instance, context.PropInfo, null) is System.ComponentModel.Component && (TComponentHelper.get_ComponentStyle(TypInfo.GetObjectProp(context.Instance, context.PropInfo, null) as System.ComponentModel.Component) & TComponentStyle.csSubComponent) != 0)) {
+                    System.Type propType = TPropInfoHelper.TypeInfo(context.PropInfo);
+                    switch (TTypeInfoHelper.TypeKind(propType)) {
                         case TTypeKind.tkInteger:
                         case TTypeKind.tkChar:
                         case TTypeKind.tkEnumeration:

@@ -8,6 +8,8 @@ namespace Borland.Vcl.Units {
     using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using tagWNDCLASS = Borland.Vcl.Units.Windows.tagWNDCLASS;
+    using TWndClassInfo = Borland.Vcl.Units.Windows.TWndClassInfo;
 
     public sealed class WinUtils
     {
