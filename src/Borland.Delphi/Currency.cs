@@ -7,6 +7,7 @@ namespace Borland.Delphi
 {
 	public partial struct Currency
 	{
+		public decimal Value;
 
 		public static implicit operator decimal(Currency A) { return A.Value; }
 		public static implicit operator Currency(decimal A) { Currency R; R.Value = decimal.Round(A, 4); return R; }

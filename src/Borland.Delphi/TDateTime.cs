@@ -11,6 +11,7 @@ namespace Borland.Delphi
 {
 	public partial struct TDateTime
 	{
+		public double Value;
 		const double MSecsPerDay = 86400000.0;
 
 		public static implicit operator TDateTime(double A) { TDateTime R; R.Value = A; return R; }

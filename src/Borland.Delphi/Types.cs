@@ -13,6 +13,9 @@ namespace Borland.Delphi
 		public int Value;
 		public static implicit operator bool(LongBool A) { return A.Value != 0; }
 		public static implicit operator LongBool(bool A) { LongBool R; R.Value = A ? -1 : 0; return R; }
+		// Callers compare a Win32 BOOL with 0; TypInfo stores an ordinal into one.
+		public static implicit operator int(LongBool A) { return A.Value; }
+		public static explicit operator LongBool(int A) { LongBool R; R.Value = A; return R; }
 		public override string ToString() { return ((bool)this).ToString(); }
 	}
 
@@ -22,6 +25,7 @@ namespace Borland.Delphi
 		public short Value;
 		public static implicit operator bool(WordBool A) { return A.Value != 0; }
 		public static implicit operator WordBool(bool A) { WordBool R; R.Value = (short)(A ? -1 : 0); return R; }
+		public static explicit operator WordBool(int A) { WordBool R; R.Value = (short)A; return R; }
 		public override string ToString() { return ((bool)this).ToString(); }
 	}
 
@@ -31,6 +35,7 @@ namespace Borland.Delphi
 		public byte Value;
 		public static implicit operator bool(ByteBool A) { return A.Value != 0; }
 		public static implicit operator ByteBool(bool A) { ByteBool R; R.Value = (byte)(A ? 0xFF : 0); return R; }
+		public static explicit operator ByteBool(int A) { ByteBool R; R.Value = (byte)A; return R; }
 		public override string ToString() { return ((bool)this).ToString(); }
 	}
 
@@ -71,6 +76,19 @@ namespace Borland.Delphi
 	{
 		public MethodInfo Code;
 		public object Data;
+
+		public TMethod(object AData, MemberInfo ACode)
+		{
+			Data = AData;
+			Code = (MethodInfo)ACode;
+		}
+
+		// True when the method pointer points at no method (nil).
+		public bool IsEmpty()
+		{
+			return Code == null;
+		}
+
 		public static explicit operator TMethod(Delegate A)
 		{
 			TMethod R;
