@@ -19,6 +19,9 @@ namespace NetCustomUpload.Tests.TypInfo
 		public double Ratio { get; set; }
 		public Sample Child { get; set; }
 		public int Id { get { return 7; } }
+		public Borland.Delphi.TDateTime When { get; set; }
+		public Borland.Delphi.Currency Price { get; set; }
+		public ulong Big { get; set; }
 		public event EventHandler Changed;
 	}
 
@@ -80,6 +83,12 @@ namespace NetCustomUpload.Tests.TypInfo
 			Assert.Equal(5, TypInfoUnit.GetPropValue(sample, "Count"));
 			Assert.Equal("Text", TypInfoUnit.GetPropValue(sample, "Caption"));
 			Assert.Equal(Shape.Square, TypInfoUnit.GetPropValue(sample, "Shape"));
+			TypInfoUnit.SetPropValue(sample, "When", (Borland.Delphi.TDateTime)45000.5);
+			TypInfoUnit.SetPropValue(sample, "Price", (Borland.Delphi.Currency)2.5m);
+			TypInfoUnit.SetPropValue(sample, "Big", 5);
+			Assert.Equal(45000.5, sample.When.Value);
+			Assert.Equal(2.5m, sample.Price.Value);
+			Assert.Equal(5ul, sample.Big);
 		}
 
 		[Fact]

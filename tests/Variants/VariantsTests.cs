@@ -20,6 +20,7 @@ namespace NetCustomUpload.Tests.Variants
 		{
 			object value = Variants.VarAsType("12", Variants.varInteger);
 			Assert.Equal(12, Assert.IsType<int>(value));
+			Assert.Equal(new System.DateTime(1899, 12, 30), Variants.VarAsType(Variants.Unassigned(), Variants.varDateTime));
 			Assert.Equal("Invalid variant type conversion", Assert.Throws<EVariantTypeCastError>(() => Variants.VarAsType("x", Variants.varInteger)).Message);
 		}
 

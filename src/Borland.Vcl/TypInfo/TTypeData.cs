@@ -56,7 +56,7 @@ namespace Borland.Vcl
 					case TypeCode.Int32: FMinValue = int.MinValue; FMaxValue = int.MaxValue; break;
 					case TypeCode.UInt32: FMaxValue = uint.MaxValue; break;
 					case TypeCode.Int64: FMinValue = long.MinValue; FMaxValue = long.MaxValue; break;
-					case TypeCode.UInt64: FMaxValue = -1; break;
+					case TypeCode.UInt64: FMaxValue = long.MaxValue; break;
 				}
 		}
 
@@ -70,7 +70,8 @@ namespace Borland.Vcl
 		}
 
 		// The lowest and highest value of an ordinal type as 32-bit integers (so the
-		// highest value of a LongWord reads as -1), and as 64-bit integers.
+		// highest value of a LongWord reads as -1), and as 64-bit integers (a UInt64
+		// reaching as far as an Int64 does).
 		public int MinValue()
 		{
 			return (int)FMinValue;

@@ -184,6 +184,7 @@ namespace Borland.Vcl
 			if (AValue == null)
 			{
 				if (AType == typeof(string)) return "";
+				if (AType == typeof(DateTime)) return DateTime.FromOADate(0);
 				if (AType.IsValueType) return Activator.CreateInstance(AType);
 				throw new EVariantTypeCastError();
 			}
