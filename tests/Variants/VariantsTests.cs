@@ -38,6 +38,7 @@ namespace NetCustomUpload.Tests.Variants
 			Assert.Equal(TVariantRelationship.vrEqual, Variants.VarCompareValue(Variants.Null(), Variants.Null()));
 			Assert.Equal(TVariantRelationship.vrLessThan, Variants.VarCompareValue("abc", "abd"));
 			Assert.Equal(TVariantRelationship.vrGreaterThan, Variants.VarCompareValue("b", "a"));
+			Assert.Equal(TVariantRelationship.vrEqual, Variants.VarCompareValue((Borland.Delphi.TDateTime)new System.DateTime(2024, 3, 5), "2024-03-05"));
 		}
 
 		[Fact]

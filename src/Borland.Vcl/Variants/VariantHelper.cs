@@ -240,6 +240,12 @@ namespace Borland.Vcl
 			return vt < Variants.CVarTypeToSimpleTypeArray.Length ? Variants.CVarTypeToSimpleTypeArray[vt] : TSimpleType.stObj;
 		}
 
+		// A value as a number; where the operands are taken as dates, a string reads as a date.
+		static double AsDouble(object AValue, TSimpleType AType)
+		{
+			return AType == TSimpleType.stDtm ? ((TDateTime)As(AValue, typeof(TDateTime))).Value : (double)As(AValue, typeof(double));
+		}
+
 		// The kind of value that two operands are both taken as.
 		static TSimpleType Coerce(object ALeft, object ARight)
 		{
@@ -249,7 +255,8 @@ namespace Borland.Vcl
 		public static TVariantRelationship CompareValue(object ALeft, object ARight)
 		{
 			int order;
-			switch (Coerce(ALeft, ARight))
+			TSimpleType t = Coerce(ALeft, ARight);
+			switch (t)
 			{
 				case TSimpleType.stErr:
 					throw new EVariantInvalidOpError();
@@ -264,7 +271,7 @@ namespace Borland.Vcl
 					break;
 				case TSimpleType.stDtm:
 				case TSimpleType.stDbl:
-					order = ((double)As(ALeft, typeof(double))).CompareTo((double)As(ARight, typeof(double)));
+					order = AsDouble(ALeft, t).CompareTo(AsDouble(ARight, t));
 					break;
 				case TSimpleType.stStr:
 					order = string.Compare(ToStr(ALeft, NullAsStringValue), ToStr(ARight, NullAsStringValue), StringComparison.CurrentCulture);
@@ -323,7 +330,7 @@ namespace Borland.Vcl
 			if (AOp == '/' && t != TSimpleType.stDec) t = TSimpleType.stDbl;
 			if (t == TSimpleType.stDbl || t == TSimpleType.stDtm)
 			{
-				double a = (double)As(ALeft, typeof(double)), b = (double)As(ARight, typeof(double));
+				double a = AsDouble(ALeft, t), b = AsDouble(ARight, t);
 				TDateTime r;
 				r.Value = AOp == '+' ? a + b : AOp == '-' ? a - b : AOp == '*' ? a * b : a / b;
 				return t == TSimpleType.stDtm ? (object)r : r.Value;
