@@ -20,6 +20,7 @@ namespace NetCustomUpload.Tests.Variants
 		{
 			object value = Variants.VarAsType("12", Variants.varInteger);
 			Assert.Equal(12, Assert.IsType<int>(value));
+			Assert.Equal(new System.DateTime(1899, 12, 30), Variants.VarAsType(Variants.Unassigned(), Variants.varDateTime));
 			Assert.Equal("Invalid variant type conversion", Assert.Throws<EVariantTypeCastError>(() => Variants.VarAsType("x", Variants.varInteger)).Message);
 		}
 
@@ -37,6 +38,7 @@ namespace NetCustomUpload.Tests.Variants
 			Assert.Equal(TVariantRelationship.vrEqual, Variants.VarCompareValue(Variants.Null(), Variants.Null()));
 			Assert.Equal(TVariantRelationship.vrLessThan, Variants.VarCompareValue("abc", "abd"));
 			Assert.Equal(TVariantRelationship.vrGreaterThan, Variants.VarCompareValue("b", "a"));
+			Assert.Equal(TVariantRelationship.vrEqual, Variants.VarCompareValue((Borland.Delphi.TDateTime)new System.DateTime(2024, 3, 5), "2024-03-05"));
 		}
 
 		[Fact]
