@@ -364,6 +364,9 @@ public sealed partial class Classes {
     }
 
     public static void UnregisterFindGlobalComponentProc(TFindGlobalComponent AFindGlobalComponent) {
+        if (!(FindGlobalComponentProcs is null)) {
+            FindGlobalComponentProcs.Remove((object)AFindGlobalComponent);
+        }
     }
 
     public static System.ComponentModel.Component FindGlobalComponent([In] string Name) {
@@ -1315,7 +1318,7 @@ public sealed partial class Classes {
             break;
             case TValueType.vaCurrency:
             currencyValue = state.Reader.ReadCurrency();
-            currencyText = SysUtils.CurrToStrF(currencyValue, TFloatFormat.ffGeneral, 0);
+            currencyText = SysUtils.CurrToStrF(currencyValue * 10000, TFloatFormat.ffGeneral, 0);
             WriteText(ref state, currencyText + 'c');
             break;
             case TValueType.vaDate:
@@ -1753,7 +1756,7 @@ public sealed partial class Classes {
             binary.Position = 4;
             binary.Read(ref nameLength, 1);
             if ((nameLength & 240) == 240) {
-                if (((byte)Borland.Delphi.Units.System.alo((uint)(nameLength & 240), 1, 0, 1, 0) & 2) != 0) {
+                if (((byte)Borland.Delphi.Units.System.alo((uint)(nameLength & 15), 1, 0, 1, 0) & 2) != 0) {
                     binary.Read(ref nameLength, 1);
                     switch ((TValueType)nameLength) {
                         case TValueType.vaInt8:
@@ -1870,7 +1873,7 @@ public sealed partial class Classes {
                     }
                 }
             } finally {
-                syncList.Free();
+                syncList?.Free();
             }
             return result;
         } finally {

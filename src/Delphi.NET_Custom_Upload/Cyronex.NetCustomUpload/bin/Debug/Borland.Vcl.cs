@@ -124,7 +124,7 @@ namespace Borland.Vcl {
             try {
                 Monitor.Enter(Borland.Vcl.Units.Classes.ThreadLock);
                 try {
-                    SyncState syncState;
+                    SyncState syncState = new SyncState();
                     syncState.Queued = QueueEvent;
                     syncState.Signal = signal;
                     if (Borland.Vcl.Units.Classes.SyncList == null) {
@@ -147,6 +147,7 @@ namespace Borland.Vcl {
                         Monitor.Exit(Borland.Vcl.Units.Classes.ThreadLock);
                         try {
                             signal.WaitOne();
+                            ASyncRec = syncState.SyncRec;
                         } finally {
                             Monitor.Enter(Borland.Vcl.Units.Classes.ThreadLock);
                         }
@@ -476,7 +477,7 @@ namespace Borland.Vcl {
     }
 
     [StructLayoutAttribute(LayoutKind.Auto)]
-    internal struct SyncState {
+    internal class SyncState {
         public TSynchronizeRecord SyncRec;
         public bool Queued;
         public ManualResetEvent Signal;
