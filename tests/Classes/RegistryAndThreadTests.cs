@@ -22,9 +22,21 @@ namespace NetCustomUpload.Tests.Classes
 			Assert.Throws<EClassNotFound>(() => Unit.FindClass("NoSuchClass"));
 		}
 
+		[Fact]
+		public void GlobalComponentIsFoundUntilItsProcIsUnregistered()
+		{
+			TFindGlobalComponent proc = name => name == "Global1" ? new System.ComponentModel.Component() : null;
+			Unit.RegisterFindGlobalComponentProc(proc);
+			Assert.NotNull(Unit.FindGlobalComponent("Global1"));
+			Assert.False(Unit.IsUniqueGlobalComponentName("Global1"));
+			Unit.UnregisterFindGlobalComponentProc(proc);
+			Assert.Null(Unit.FindGlobalComponent("Global1"));
+		}
+
 		class Worker : TThread
 		{
 			public Thread SyncThread;
+			public string Raised;
 
 			public Worker() : base(false)
 			{
@@ -33,6 +45,14 @@ namespace NetCustomUpload.Tests.Classes
 			protected override void Execute()
 			{
 				Synchronize(() => SyncThread = Thread.CurrentThread);
+				try
+				{
+					Synchronize(() => { throw new EListError("in main"); });
+				}
+				catch (EListError e)
+				{
+					Raised = e.Message;
+				}
 				ReturnValue = 42;
 			}
 		}
@@ -44,6 +64,8 @@ namespace NetCustomUpload.Tests.Classes
 			Worker worker = new Worker();
 			Assert.Equal(42u, worker.WaitFor());
 			Assert.Same(Thread.CurrentThread, worker.SyncThread);
+			Assert.Equal("in main", worker.Raised);
+			Assert.False(Unit.CheckSynchronize(0));
 		}
 	}
 }

@@ -34,7 +34,7 @@ namespace NetCustomUpload.Tests.Classes
 		public void TextToBinaryAndBackGivesTheSameText()
 		{
 			string text = "object Form1: TForm1\r\n  Left = -12\r\n  Caption = 'It'#39's'#233\r\n  Scale = 1.5\r\n" +
-				"  Visible = True\r\n  Anchors = [akLeft, akTop]\r\n  Items.Strings = (\r\n    'a'\r\n    'b')\r\n" +
+				"  Visible = True\r\n  Price = 12345c\r\n  Anchors = [akLeft, akTop]\r\n  Items.Strings = (\r\n    'a'\r\n    'b')\r\n" +
 				"  Data = {0A0B}\r\n  object Button1: TButton\r\n    Tag = 70000\r\n  end\r\nend\r\n";
 			TMemoryStream binary = new TMemoryStream(), back = new TMemoryStream();
 			Unit.ObjectTextToBinary(StreamOf(text), binary);
@@ -42,6 +42,39 @@ namespace NetCustomUpload.Tests.Classes
 			binary.Position = 0;
 			Unit.ObjectBinaryToText(binary, back);
 			Assert.Equal(text, Encoding.ASCII.GetString(back.Memory, 0, (int)back.Size));
+		}
+
+		[Fact]
+		public void TextToResourceNamesTheResourceAfterARootWithAChildPosition()
+		{
+			TMemoryStream res = new TMemoryStream();
+			Unit.ObjectTextToResource(StreamOf("object Form1: TForm1 [4]\r\nend\r\n"), res);
+			Assert.Equal("TFORM1", Encoding.ASCII.GetString(res.Memory, 3, 6));
+		}
+
+		public class TPriced : System.ComponentModel.Component
+		{
+			public Borland.Delphi.Currency Price { get; set; }
+			public Borland.Delphi.TDateTime When { get; set; }
+			public TPriced Other { get; set; }
+		}
+
+		[Fact]
+		public void ComponentWrittenAndReadBackKeepsItsPropertiesAndChildren()
+		{
+			Unit.RegisterClass(Borland.Delphi.Units.System.GetClassReference(typeof(TPriced)));
+			TPriced root = new TPriced { Price = 12.5m, When = 40000.25 }, child = new TPriced();
+			TComponentHelper.InsertComponent(root, child);
+			TComponentHelper.set_Name(child, "Child");
+			root.Other = child;
+			TMemoryStream stream = new TMemoryStream();
+			stream.WriteComponent(root);
+			stream.Position = 0;
+			TPriced read = (TPriced)stream.ReadComponent(null);
+			Assert.Equal(12.5m, (decimal)read.Price);
+			Assert.Equal(40000.25, (double)read.When);
+			Assert.Equal("Child", TComponentHelper.get_Name(read.Other));
+			Assert.Same(read, TComponentHelper.get_Owner(read.Other));
 		}
 
 		[Fact]

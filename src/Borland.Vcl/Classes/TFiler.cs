@@ -397,6 +397,10 @@ namespace Borland.Vcl
 				WriteFloat(Convert.ToDouble(Value));
 			else if (Value is string || Value is char)
 				WriteWideString(Value.ToString());
+			else if (Value is Borland.Delphi.Currency)
+				WriteCurrency((Borland.Delphi.Currency)Value);
+			else if (Value is Borland.Delphi.TDateTime)
+				WriteDate((Borland.Delphi.TDateTime)Value);
 			else
 				WriteInteger(Convert.ToInt64(Value));
 		}
@@ -760,6 +764,10 @@ namespace Borland.Vcl
 				value = ReadSingle();
 			else if (type == typeof(double) || type == typeof(decimal))
 				value = Convert.ChangeType(ReadFloat(), type);
+			else if (type == typeof(Borland.Delphi.Currency))
+				value = ReadCurrency();
+			else if (type == typeof(Borland.Delphi.TDateTime))
+				value = ReadDate();
 			else
 				value = Convert.ChangeType(ReadInt64(), type);
 			Prop.SetValue(Instance, value, null);
