@@ -551,7 +551,7 @@ namespace Borland.Vcl.Units
         TFormatSettings FormatSettings)
         {
             string TimeToStrRet = default;
-            DateTimeToString(ref TimeToStrRet, LongTimeFormat, ADateTime, FormatSettings);
+            DateTimeToString(ref TimeToStrRet, FormatSettings.LongTimeFormat, ADateTime, FormatSettings);
             return TimeToStrRet;
         }
 

@@ -1183,11 +1183,11 @@ namespace Borland.Vcl.Units
 				RESULT = SysUtils.IntToStr(AValue % 7) + RESULT;
 				AValue = AValue / 7;
 			}
-			if (J > 2)
+			if (J > 1)
 			{
 				RESULT = SysUtils.IntToStr(AValue % 26) + RESULT;
+				AValue = AValue / 26;
 			}
-			AValue = AValue / 26;
 			RESULT = ((char)(AValue + 65)).ToString() + RESULT;
 			return RESULT;
 		}

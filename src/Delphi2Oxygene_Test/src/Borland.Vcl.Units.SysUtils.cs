@@ -678,9 +678,11 @@ public sealed partial class SysUtils
 
         Array.Copy(ShortMonthNames, Months1, 12);
         Array.Copy(LongMonthNames, Months2, 12);
+        Months1[12] = Months2[12] = "";
 
         CurFormat.AbbreviatedMonthNames = Months1;
         CurFormat.MonthNames = Months2;
+        CurFormat.MonthGenitiveNames = Months2; CurFormat.AbbreviatedMonthGenitiveNames = Months1;
 
         CurFormat.AbbreviatedDayNames = ShortDayNames;
         CurFormat.DayNames = LongDayNames;
@@ -713,9 +715,11 @@ public sealed partial class SysUtils
 
         Array.Copy(FormatSettings.ShortMonthNames, Months1, 12);
         Array.Copy(FormatSettings.LongMonthNames, Months2, 12);
+        Months1[12] = Months2[12] = "";
 
         CurFormat.AbbreviatedMonthNames = Months1;
         CurFormat.MonthNames = Months2;
+        CurFormat.MonthGenitiveNames = Months2; CurFormat.AbbreviatedMonthGenitiveNames = Months1;
 
         CurFormat.AbbreviatedDayNames = FormatSettings.ShortDayNames;
         CurFormat.DayNames = FormatSettings.LongDayNames;
