@@ -95,7 +95,7 @@ namespace Borland.Vcl.Units
                 {
                     if (Decimals == 0)
                     {
-                        Text = Text + DecimalSeparator + Borland.Delphi.Units.System.StringOfChar('0', Digits - Decimals);
+                        Text = Text + NumberFormatInfo.GetInstance(Provider).NumberDecimalSeparator + Borland.Delphi.Units.System.StringOfChar('0', Digits - Decimals);
                     }
                     else
                     {

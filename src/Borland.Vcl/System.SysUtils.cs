@@ -17,12 +17,12 @@ namespace Borland.Vcl.Units
 		public static bool FileSetReadOnly(/*const*/ string FileName, bool ReadOnly)
 		{
 			int Attr = (int) new FileInfo(FileName).Attributes;
-			if ((Attr & (int) FileAttributes.ReadOnly) == 0)
+			if (((Attr & (int) FileAttributes.ReadOnly) != 0) != ReadOnly)
 			{
-				if (SysUtils.FileSetAttr(FileName, Attr | (int) FileAttributes.ReadOnly) == 0)
+				if (SysUtils.FileSetAttr(FileName, Attr ^ (int) FileAttributes.ReadOnly) == 0)
 				{
-					return (((int) new FileInfo(FileName).Attributes) &
-					        (int) FileAttributes.ReadOnly) != 0;
+					return ((((int) new FileInfo(FileName).Attributes) &
+					        (int) FileAttributes.ReadOnly) != 0) == ReadOnly;
 				}
 			}
 			else

@@ -53,6 +53,7 @@ namespace NetCustomUpload.Tests.StrUtils
 			Assert.True(S.SoundexSimilar("Robert", "Rupert"));
 			Assert.False(S.SoundexSimilar("Robert", "Rubin"));
 			Assert.Equal("R163", S.DecodeSoundexWord(S.SoundexWord("Rupert")));
+			Assert.Equal("R1", S.DecodeSoundexInt(S.SoundexInt("Rupert", (TSoundexIntLength)2)));
 		}
 
 		[Fact]

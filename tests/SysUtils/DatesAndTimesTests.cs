@@ -39,6 +39,14 @@ namespace NetCustomUpload.Tests.SysUtils
 		{
 			TDateTime moment = SysUtils.EncodeDate(2024, 3, 5) + SysUtils.EncodeTime(14, 7, 9, 0);
 			Assert.Equal("2024-03-05 14:07:09", SysUtils.FormatDateTime("yyyy-mm-dd hh:nn:ss", moment));
+			string[] months = "Januar Februar März April Mai Juni Juli August September Oktober November Dezember".Split(' ');
+			string[] days = "So Mo Di Mi Do Fr Sa".Split(' ');
+			TFormatSettings german = new TFormatSettings { DateSeparator = ".", TimeSeparator = ":", TimeAMString = "", TimePMString = "",
+				ShortDateFormat = "dd.mm.yyyy", LongDateFormat = "", ShortTimeFormat = "hh:nn", LongTimeFormat = "hh.nn.ss",
+				ShortMonthNames = months, LongMonthNames = months, ShortDayNames = days, LongDayNames = days };
+			Assert.Equal("Di, 5. März 2024", SysUtils.FormatDateTime("ddd, d. mmmm yyyy", moment, german));
+			Assert.Equal("14.07.09", SysUtils.TimeToStr(moment, german));
+			Assert.Equal("5 " + SysUtils.LongMonthNames[2], SysUtils.FormatDateTime("d mmmm", moment));
 		}
 
 		[Fact]

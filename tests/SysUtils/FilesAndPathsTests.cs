@@ -41,6 +41,18 @@ namespace NetCustomUpload.Tests.SysUtils
 		}
 
 		[Fact]
+		public void FileSetReadOnlySetsAndClears()
+		{
+			Directory.CreateDirectory(folder);
+			string file = Path.Combine(folder, "ro.txt");
+			File.WriteAllText(file, "x");
+			Assert.True(SysUtils.FileSetReadOnly(file, true));
+			Assert.True(SysUtils.FileIsReadOnly(file));
+			Assert.True(SysUtils.FileSetReadOnly(file, false));
+			Assert.False(SysUtils.FileIsReadOnly(file));
+		}
+
+		[Fact]
 		public void WriteSeekAndReadAFile()
 		{
 			Directory.CreateDirectory(folder);

@@ -41,6 +41,7 @@ namespace NetCustomUpload.Tests.SysUtils
 			Assert.Equal(1234.5, SysUtils.StrToFloat("1234,5", CommaDecimals()));
 			Assert.Equal("1.234,50", SysUtils.FloatToStrF(1234.5, TFloatFormat.ffNumber, 15, 2, CommaDecimals()));
 			Assert.Equal("0,13", SysUtils.FloatToStrF(0.125, TFloatFormat.ffFixed, 15, 2, CommaDecimals()));
+			Assert.Equal("13,00", SysUtils.FloatToStrF(12.5, TFloatFormat.ffFixed, 2, 2, CommaDecimals()));
 			Assert.Throws<EConvertError>(() => SysUtils.StrToFloat("1.5x", CommaDecimals()));
 		}
 
