@@ -95,7 +95,7 @@ namespace Borland.Vcl.Units
                 {
                     if (Decimals == 0)
                     {
-                        Text = Text + DecimalSeparator + Borland.Delphi.Units.System.StringOfChar('0', Digits - Decimals);
+                        Text = Text + NumberFormatInfo.GetInstance(Provider).NumberDecimalSeparator + Borland.Delphi.Units.System.StringOfChar('0', Digits - Decimals);
                     }
                     else
                     {
@@ -551,7 +551,7 @@ namespace Borland.Vcl.Units
         TFormatSettings FormatSettings)
         {
             string TimeToStrRet = default;
-            DateTimeToString(ref TimeToStrRet, LongTimeFormat, ADateTime, FormatSettings);
+            DateTimeToString(ref TimeToStrRet, FormatSettings.LongTimeFormat, ADateTime, FormatSettings);
             return TimeToStrRet;
         }
 
