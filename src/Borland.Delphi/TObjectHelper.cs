@@ -8,8 +8,11 @@ namespace Borland.Delphi
 	{
 		const BindingFlags AllMembers = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.IgnoreCase;
 
+		// Tells the VCL (VCLFreeNotify, set by the Classes unit) before it disposes the object.
 		public static void Free(object Self)
 		{
+			if (Units.System.VCLFreeNotify != null && Self != null)
+				Units.System.VCLFreeNotify(Self);
 			IDisposable disposable = Self as IDisposable;
 			if (disposable != null)
 				disposable.Dispose();
@@ -20,9 +23,13 @@ namespace Borland.Delphi
 			return Units.System.GetClassReference(Self);
 		}
 
+		// The class's name, as the VCL (VCLGetClassName) names the CLR classes that stand for its own.
 		public static string ClassName(ClassReference Self)
 		{
-			return Self.InstanceType().Name;
+			string Result = Self.InstanceType().Name;
+			if (Units.System.VCLGetClassName != null)
+				Result = Units.System.VCLGetClassName(Self.InstanceType(), Result);
+			return Result;
 		}
 
 		public static bool ClassNameIs(ClassReference Self, string Name)

@@ -78,6 +78,16 @@ namespace NetCustomUpload.Tests.Classes
 		}
 
 		[Fact]
+		public void FreeingAComponentMarksWhatItOwnsAsDestroying()
+		{
+			TPriced owner = new TPriced(), child = new TPriced();
+			TComponentHelper.InsertComponent(owner, child);
+			Borland.Delphi.TObjectHelper.Free(owner);
+			Assert.NotEqual((TComponentState)0, TComponentHelper.get_ComponentState(child) & TComponentState.csDestroying);
+			Assert.Equal("TComponent", Borland.Delphi.TObjectHelper.ClassName(Borland.Delphi.Units.System.GetClassReference(typeof(System.ComponentModel.Component))));
+		}
+
+		[Fact]
 		public void ParserReadsTokensAndReportsTheLineOfABadOne()
 		{
 			TParser parser = new TParser(StreamOf("Name 42 'str'\r\n  = x"), null);
