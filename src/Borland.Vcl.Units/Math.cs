@@ -1572,7 +1572,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			double Z = Annuity2(Rate, NPeriods, PaymentTime, ref CompoundRN);
 			if (CompoundRN > 10000000000000000.0)
 			{
-				return CheckFinite(-(Payment / Rate * (byte)PaymentTime * Payment));
+				return CheckFinite(-(Payment / Rate * (1 + (byte)PaymentTime * Rate)));
 			}
 			else
 			{

@@ -66,6 +66,9 @@ namespace NetCustomUpload.Tests.Math
 			// 100 paid in at each period's end grows to 100 * 1.1 + 100; at its start, to 110 * 1.1 + 110.
 			Assert.Equal(210.0, M.FutureValue(0.1, 2, -100, 0, TPaymentTime.ptEndOfPeriod), 9);
 			Assert.Equal(231.0, M.FutureValue(0.1, 2, -100, 0, TPaymentTime.ptStartOfPeriod), 9);
+			// So many periods that the payments make a perpetuity: 100 / 10%, plus the first payment when paid at the start.
+			Assert.Equal(1000.0, M.PresentValue(0.1, 1000, -100, 0, TPaymentTime.ptEndOfPeriod), 9);
+			Assert.Equal(1100.0, M.PresentValue(0.1, 1000, -100, 0, TPaymentTime.ptStartOfPeriod), 9);
 		}
 
 		[Fact]
