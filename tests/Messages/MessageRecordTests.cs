@@ -22,12 +22,15 @@ namespace NetCustomUpload.Tests.Messages
 		}
 
 		[Fact]
-		public void SetTextCarriesItsTextThroughLParam()
+		public void TextAndPointersGoWholeThroughLParam()
 		{
 			var message = new TMessage();
 			new TWMSetText(message).Text = "Caption";
 			Assert.NotEqual(0, (long)message.LParam);
 			Assert.Equal("Caption", new TWMSetText(message).Text);
+			nint address = message.LParam;
+			Assert.Equal((long)address, (long)new TWMTimer(new TMessage()) { TimerProc = address }.TimerProc);
+			Assert.Equal((long)address, (long)new TWMChooseFont_GetLogFont(new TMessage()) { LogFont = address }.LogFont);
 		}
 
 		[Fact]

@@ -328,7 +328,7 @@ namespace Borland.Vcl
 
         protected internal void SetLogFont([System.Runtime.InteropServices.In]IntPtr Value)
         {
-            this.LParam = ((Integer)(Value));
+            this.LParam = Value;
         }
 
         [Browsable(false)] public IntPtr LogFont

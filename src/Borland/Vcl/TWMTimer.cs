@@ -31,7 +31,7 @@ public class TWMTimer : TWMNoParams
 
 	protected internal void SetTimerProc([In] nint Value)
 	{
-		LParam = (int)(Value);
+		LParam = Value;
 	}
 
 	[System.ComponentModel.Browsable(false)]
