@@ -36,7 +36,9 @@ namespace Borland.Delphi.Units
 {
 	public sealed partial class System
 	{
-		// The exception that the running handler deals with, for code that asks after it.
+		// The exception that the running handler deals with, for code that asks after it
+		// (Delphi's ExceptObject: each thread has its own).
+		[global::System.ThreadStatic]
 		public static object CurrentException;
 		public static object ExceptAddr;
 		// True in a console program: messages go to Output rather than to a message box.

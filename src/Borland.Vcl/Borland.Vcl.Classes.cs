@@ -86,7 +86,7 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
                             }
                             bytesRead = this.FStream.Read(ref buffer, chunk);
                             if (bytesRead == 0) {
-                                Borland.Delphi.Units.System.ajo = null;
+                                Borland.Delphi.Units.System.CurrentException = null;
                                 return hr;
                             }
                             totalRead += bytesRead;
@@ -116,9 +116,9 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         }
         catch (System.Exception ex) {
             System.Object exObj = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException : ex;
-            Borland.Delphi.Units.System.ajo = exObj;
+            Borland.Delphi.Units.System.CurrentException = exObj;
             hr = -2147418113;
-            Borland.Delphi.Units.System.ajo = null;
+            Borland.Delphi.Units.System.CurrentException = null;
         }
         result = hr;
         return result;
@@ -142,7 +142,7 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         try {
             if (pv == null) {
                 System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(-2147287031);
-                Borland.Delphi.Units.System.ajo = null;
+                Borland.Delphi.Units.System.CurrentException = null;
                 return result;
             }
             int n = this.FStream.Read(ref pv, cb);
@@ -153,9 +153,9 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         }
         catch (System.Exception ex) {
             System.Object exObj = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException : ex;
-            Borland.Delphi.Units.System.ajo = exObj;
+            Borland.Delphi.Units.System.CurrentException = exObj;
             result = 1;
-            Borland.Delphi.Units.System.ajo = null;
+            Borland.Delphi.Units.System.CurrentException = null;
         }
         return result;
     }
@@ -165,7 +165,7 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         try {
             if (pv == null) {
                 result = -2147287031;
-                Borland.Delphi.Units.System.ajo = null;
+                Borland.Delphi.Units.System.CurrentException = null;
                 return result;
             }
             int n = this.FStream.Write(pv, cb);
@@ -176,9 +176,9 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         }
         catch (System.Exception ex) {
             System.Object exObj = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException : ex;
-            Borland.Delphi.Units.System.ajo = exObj;
+            Borland.Delphi.Units.System.CurrentException = exObj;
             result = -2147286781;
-            Borland.Delphi.Units.System.ajo = null;
+            Borland.Delphi.Units.System.CurrentException = null;
         }
         return result;
     }
@@ -188,7 +188,7 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         try {
             if (dwOrigin < 0 || dwOrigin > 2) {
                 result = -2147287039;
-                Borland.Delphi.Units.System.ajo = null;
+                Borland.Delphi.Units.System.CurrentException = null;
                 return result;
             }
             long n = this.FStream.Seek(dlibMove, (Borland.Vcl.TSeekOrigin)(System.Byte)dwOrigin);
@@ -199,9 +199,9 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         }
         catch (System.Exception ex) {
             System.Object exObj = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException : ex;
-            Borland.Delphi.Units.System.ajo = exObj;
+            Borland.Delphi.Units.System.CurrentException = exObj;
             result = -2147287031;
-            Borland.Delphi.Units.System.ajo = null;
+            Borland.Delphi.Units.System.CurrentException = null;
         }
         return result;
     }
@@ -218,9 +218,9 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         }
         catch (System.Exception ex) {
             System.Object exObj = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException : ex;
-            Borland.Delphi.Units.System.ajo = exObj;
+            Borland.Delphi.Units.System.CurrentException = exObj;
             result = -2147418113;
-            Borland.Delphi.Units.System.ajo = null;
+            Borland.Delphi.Units.System.CurrentException = null;
         }
         return result;
     }
@@ -272,9 +272,9 @@ public class TStreamAdapter : IStream, System.Runtime.InteropServices.UCOMIStrea
         }
         catch (System.Exception ex) {
             System.Object exObj = ex is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)ex).WrappedException : ex;
-            Borland.Delphi.Units.System.ajo = exObj;
+            Borland.Delphi.Units.System.CurrentException = exObj;
             result = -2147418113;
-            Borland.Delphi.Units.System.ajo = null;
+            Borland.Delphi.Units.System.CurrentException = null;
         }
         return result;
     }

@@ -704,7 +704,7 @@ public sealed partial class Classes {
         int i, length, start;
         string name;
         System.ComponentModel.Component child, current;
-        if (Borland.Delphi.Units.System.aml(NamePath, "") == 0) {
+        if (Borland.Delphi.Units.System.CompareStrings(NamePath, "") == 0) {
             return null;
         }
         current = Root;
@@ -715,7 +715,7 @@ public sealed partial class Classes {
             while (i <= length && NamePath[i - 1] != '\0' && NamePath[i - 1] != '-' && NamePath[i - 1] != '.') {
                 i++;
             }
-            name = Borland.Delphi.Units.System.amx(NamePath, start, i - start);
+            name = Borland.Delphi.Units.System.Copy(NamePath, start, i - start);
             child = TComponentHelper.FindComponent(current, name);
             if (child is null && SysUtils.SameText(name, "Owner", TLocaleOptions.loInvariantLocale)) {
                 child = current;
@@ -873,7 +873,7 @@ public sealed partial class Classes {
                 for (i = fixups.Count - 1; i >= 0; i--) {
                     fixup = fixups[i] as o;
                     if (Root is null || object.Equals(fixup.FInstanceRoot, Root)) {
-                        if (Borland.Delphi.Units.System.aml(RootName, "") == 0 || SysUtils.SameText(RootName, fixup.FRootName, TLocaleOptions.loInvariantLocale)) {
+                        if (Borland.Delphi.Units.System.CompareStrings(RootName, "") == 0 || SysUtils.SameText(RootName, fixup.FRootName, TLocaleOptions.loInvariantLocale)) {
                             fixups.Delete(i);
                             fixup.Free();
                         }
@@ -998,9 +998,9 @@ public sealed partial class Classes {
         bool result;
         string value = TypInfo.GetWideStrProp(context.Instance, context.PropInfo);
         if (context.AncestorValid) {
-            result = Borland.Delphi.Units.System.aml(value, TypInfo.GetWideStrProp(context.Ancestor, context.PropInfo)) == 0;
+            result = Borland.Delphi.Units.System.CompareStrings(value, TypInfo.GetWideStrProp(context.Ancestor, context.PropInfo)) == 0;
         } else {
-            result = Borland.Delphi.Units.System.aml(value, "") == 0;
+            result = Borland.Delphi.Units.System.CompareStrings(value, "") == 0;
         }
         return result;
     }
@@ -1033,7 +1033,7 @@ public sealed partial class Classes {
             result = false;
         } else if (holder.Value is System.MarshalByRefObject) {
             if (holder.Value is System.ComponentModel.Component && (TComponentHelper.get_ComponentStyle(holder.Value as System.ComponentModel.Component) & TComponentStyle.csSubComponent) == 0) {
-                if (!IsObjectPropDefault(ref holder, ref context) && Borland.Delphi.Units.System.aml(TComponentHelper.get_Name(holder.Value as System.ComponentModel.Component), "") != 0) {
+                if (!IsObjectPropDefault(ref holder, ref context) && Borland.Delphi.Units.System.CompareStrings(TComponentHelper.get_Name(holder.Value as System.ComponentModel.Component), "") != 0) {
                     result = false;
                 }
             } else {
@@ -1067,7 +1067,7 @@ public sealed partial class Classes {
             }
         } else {
             pair.Value = pair.Intf as System.ComponentModel.Component;
-            if (!IsInterfacePropMatch(ref context, ref pair) && Borland.Delphi.Units.System.aml(TComponentHelper.get_Name(pair.Value), "") != 0) {
+            if (!IsInterfacePropMatch(ref context, ref pair) && Borland.Delphi.Units.System.CompareStrings(TComponentHelper.get_Name(pair.Value), "") != 0) {
                 result = false;
             }
         }
@@ -1079,7 +1079,7 @@ public sealed partial class Classes {
         if (!(context.OnFindMethodName is null)) {
             context.OnFindMethodName(context.Writer, Method, ref result);
         }
-        if (Borland.Delphi.Units.System.aml(result, "") == 0) {
+        if (Borland.Delphi.Units.System.CompareStrings(result, "") == 0) {
             result = TObjectHelper.MethodName(Borland.Delphi.Units.System.GetClassReference(context.LookupRoot), Method.Code);
         }
         return result;
@@ -1093,7 +1093,7 @@ public sealed partial class Classes {
         if (context.AncestorValid) {
             ancestorCode = TypInfo.GetMethodProp(context.Ancestor, context.PropInfo).Code;
         }
-        result = object.Equals(method.Code, ancestorCode) || !(method.Code is null) && Borland.Delphi.Units.System.aml(GetMethodNameFor(ref context, method), "") == 0;
+        result = object.Equals(method.Code, ancestorCode) || !(method.Code is null) && Borland.Delphi.Units.System.CompareStrings(GetMethodNameFor(ref context, method), "") == 0;
         return result;
     }
 
@@ -1221,7 +1221,7 @@ public sealed partial class Classes {
         } else {
             WriteText(ref state, "object ");
         }
-        if (Borland.Delphi.Units.System.aml(state.ObjectName, "") != 0) {
+        if (Borland.Delphi.Units.System.CompareStrings(state.ObjectName, "") != 0) {
             WriteText(ref state, state.ObjectName);
             WriteText(ref state, ": ");
         }
@@ -1231,7 +1231,7 @@ public sealed partial class Classes {
             WriteText(ref state, System.Convert.ToString(position));
             WriteText(ref state, "]");
         }
-        if (Borland.Delphi.Units.System.aml(state.ObjectName, "") == 0) {
+        if (Borland.Delphi.Units.System.CompareStrings(state.ObjectName, "") == 0) {
             state.ObjectName = className;
         }
         WriteText(ref state, "\r\n");
@@ -1393,7 +1393,7 @@ public sealed partial class Classes {
             i = 0;
             while (true) {
                 setItem = state.Reader.ReadStr();
-                if (Borland.Delphi.Units.System.aml(setItem, "") == 0) {
+                if (Borland.Delphi.Units.System.CompareStrings(setItem, "") == 0) {
                     break;
                 }
                 if (i > 0) {

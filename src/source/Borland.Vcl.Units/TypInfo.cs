@@ -129,13 +129,13 @@ namespace Borland.Vcl.Units
                 }
                 if (ATypeInfo.IsByRef && StrUtils.EndsStr("&", Result))
                 {
-                    Result = Borland.Delphi.Units.System.amx(Result, 1, (Result?.Length ?? 0) - 1);
+                    Result = Borland.Delphi.Units.System.Copy(Result, 1, (Result?.Length ?? 0) - 1);
                 }
                 if (ATypeInfo.IsArray || ((ATypeInfo.IsByRef && ATypeInfo.HasElementType) && ATypeInfo.GetElementType().IsArray))
                 {
                     if (StrUtils.EndsStr("[]", Result))
                     {
-                        Result = Borland.Delphi.Units.System.amx(Result, 1, (Result?.Length ?? 0) - 2);
+                        Result = Borland.Delphi.Units.System.Copy(Result, 1, (Result?.Length ?? 0) - 2);
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace Borland.Vcl.Units
         /// </param>
         internal static void EnumerationNotFound([In()] System.String AElement)
         {
-            if (Borland.Delphi.Units.System.aml(AElement, "") != 0)
+            if (Borland.Delphi.Units.System.CompareStrings(AElement, "") != 0)
             {
                 throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { AElement });
             }
@@ -998,9 +998,9 @@ namespace Borland.Vcl.Units
             catch (System.Exception O)
             {
                 object e = O is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)O).WrappedException : O;
-                Borland.Delphi.Units.System.ajo = e;
+                Borland.Delphi.Units.System.CurrentException = e;
                 Result = null;
-                Borland.Delphi.Units.System.ajo = null;
+                Borland.Delphi.Units.System.CurrentException = null;
             }
             if (Result == null)
             {
@@ -1132,7 +1132,7 @@ namespace Borland.Vcl.Units
                 {
                     if ((System.Int32)(Value & 1) != 0)
                     {
-                        if (Borland.Delphi.Units.System.aml(Result, "") != 0)
+                        if (Borland.Delphi.Units.System.CompareStrings(Result, "") != 0)
                         {
                             Result += ",";
                         }
@@ -1194,7 +1194,7 @@ namespace Borland.Vcl.Units
                                 }
                                 if (E != 0)
                                 {
-                                    J = Borland.Delphi.Units.System.amx(ANames, P, E);
+                                    J = Borland.Delphi.Units.System.Copy(ANames, P, E);
                                     I = System.Enum.Parse(ATypeInfo, J);
                                     if (I != null)
                                     {
@@ -1324,9 +1324,9 @@ namespace Borland.Vcl.Units
                 catch (System.Exception O)
                 {
                     object e = O is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)O).WrappedException : O;
-                    Borland.Delphi.Units.System.ajo = e;
+                    Borland.Delphi.Units.System.CurrentException = e;
                     Result = ATypeInfo;
-                    Borland.Delphi.Units.System.ajo = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
                 return Result;
             }
@@ -1340,9 +1340,9 @@ namespace Borland.Vcl.Units
                 catch (System.Exception O)
                 {
                     object e = O is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)O).WrappedException : O;
-                    Borland.Delphi.Units.System.ajo = e;
+                    Borland.Delphi.Units.System.CurrentException = e;
                     Result = ATypeInfo;
-                    Borland.Delphi.Units.System.ajo = null;
+                    Borland.Delphi.Units.System.CurrentException = null;
                 }
                 return Result;
             }
@@ -1926,7 +1926,7 @@ namespace Borland.Vcl.Units
             }
             catch (System.Reflection.AmbiguousMatchException E)
             {
-                Borland.Delphi.Units.System.ajo = E;
+                Borland.Delphi.Units.System.CurrentException = E;
                 while (Result == null && ATypeInfo != null)
                 {
                     try
@@ -1936,23 +1936,23 @@ namespace Borland.Vcl.Units
                     }
                     catch (System.Reflection.AmbiguousMatchException E2)
                     {
-                        Borland.Delphi.Units.System.ajo = E2;
+                        Borland.Delphi.Units.System.CurrentException = E2;
                         ATypeInfo = ATypeInfo.BaseType;
-                        Borland.Delphi.Units.System.ajo = null;
+                        Borland.Delphi.Units.System.CurrentException = null;
                     }
                     catch (System.Exception E2)
                     {
                         object e = E2 is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)E2).WrappedException : E2;
-                        Borland.Delphi.Units.System.ajo = e;
+                        Borland.Delphi.Units.System.CurrentException = e;
                         throw;
                     }
                 }
-                Borland.Delphi.Units.System.ajo = null;
+                Borland.Delphi.Units.System.CurrentException = null;
             }
             catch (System.Exception E)
             {
                 object e = E is System.Runtime.CompilerServices.RuntimeWrappedException ? ((System.Runtime.CompilerServices.RuntimeWrappedException)E).WrappedException : E;
-                Borland.Delphi.Units.System.ajo = e;
+                Borland.Delphi.Units.System.CurrentException = e;
                 throw;
             }
             if (Result != null && AKinds != default(TTypeKinds))
@@ -2881,7 +2881,7 @@ namespace Borland.Vcl.Units
                 }
                 catch (System.Reflection.TargetInvocationException E)
                 {
-                    Borland.Delphi.Units.System.ajo = E;
+                    Borland.Delphi.Units.System.CurrentException = E;
                     System.Reflection.TargetInvocationException InvokeException = E;
                     throw InvokeException.InnerException;
                 }
@@ -2954,7 +2954,7 @@ namespace Borland.Vcl.Units
                     break;
                 case TTypeKind.tkLString:
                     {
-                        Result = Borland.Delphi.Units.System.ano(Borland.Vcl.Units.TypInfo.GetAnsiStrProp(AInstance, APropInfo).Data);
+                        Result = Borland.Delphi.Units.System.BytesToString(Borland.Vcl.Units.TypInfo.GetAnsiStrProp(AInstance, APropInfo).Data);
                     }
                     break;
                 default:
@@ -2996,7 +2996,7 @@ namespace Borland.Vcl.Units
                 case TTypeKind.tkLString:
                     {
                         Borland.Delphi.AnsiString AnsiValue = default(Borland.Delphi.AnsiString);
-                        AnsiValue.Data = Borland.Delphi.Units.System.ann(Value);
+                        AnsiValue.Data = Borland.Delphi.Units.System.StringToBytes(Value);
                         Borland.Vcl.Units.TypInfo.SetAnsiStrProp(AInstance, APropInfo, AnsiValue);
                     }
                     break;
@@ -4080,7 +4080,7 @@ namespace Borland.Vcl.Units
                 case TTypeKind.tkChar:
                 case TTypeKind.tkWChar:
                     {
-                        Result = SysUtils.StrToInt(Borland.Delphi.Units.System.amx(Name, 2, (Name?.Length ?? 0) - 1));
+                        Result = SysUtils.StrToInt(Borland.Delphi.Units.System.Copy(Name, 2, (Name?.Length ?? 0) - 1));
                         Result -= I;
                     }
                     break;

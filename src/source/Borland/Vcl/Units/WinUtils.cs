@@ -99,7 +99,7 @@ namespace Borland.Vcl.Units {
             catch (Exception exception)
             {
                 object raised = (exception is RuntimeWrappedException) ? ((RuntimeWrappedException) exception).WrappedException : exception;
-                Borland.Delphi.Units.System.ajo = raised;
+                Borland.Delphi.Units.System.CurrentException = raised;
                 if (Buffer == IntPtr.Zero)
                 {
                     Marshal.FreeHGlobal(hglobal);
