@@ -301,125 +301,12 @@ namespace Borland.Vcl
 			if (CompareValue(AValue, AMax) == TVariantRelationship.vrGreaterThan) return AMax;
 			return AValue;
 		}
-
-		public static bool op_Equality(object ALeft, object ARight) { return CompareValue(ALeft, ARight) == TVariantRelationship.vrEqual; }
-		public static bool op_Inequality(object ALeft, object ARight) { return CompareValue(ALeft, ARight) != TVariantRelationship.vrEqual; }
-		public static bool op_LessThan(object ALeft, object ARight) { return CompareValue(ALeft, ARight) == TVariantRelationship.vrLessThan; }
-		public static bool op_GreaterThan(object ALeft, object ARight) { return CompareValue(ALeft, ARight) == TVariantRelationship.vrGreaterThan; }
-		public static bool op_LessThanOrEqual(object ALeft, object ARight) { return op_LessThan(ALeft, ARight) || op_Equality(ALeft, ARight); }
-		public static bool op_GreaterThanOrEqual(object ALeft, object ARight) { return op_GreaterThan(ALeft, ARight) || op_Equality(ALeft, ARight); }
 		#endregion
 
 		#region Operators
-		// + - * /: strings add as text, dates and floats as doubles (/ always so),
-		// decimals as decimals, ordinals in the smallest of int, uint, ulong, long that holds
-		// the result. Null in, Null out.
-		static object Arith(object ALeft, object ARight, char AOp)
-		{
-			TSimpleType t = Coerce(ALeft, ARight);
-			switch (t)
-			{
-				case TSimpleType.stNul: return DBNull.Value;
-				case TSimpleType.stErr:
-				case TSimpleType.stObj: throw new EVariantInvalidOpError();
-				case TSimpleType.stStr:
-					if (AOp == '+') return ToStr(ALeft, NullAsStringValue) + ToStr(ARight, NullAsStringValue);
-					t = TSimpleType.stDbl;
-					break;
-			}
-			if (AOp == '/' && t != TSimpleType.stDec) t = TSimpleType.stDbl;
-			if (t == TSimpleType.stDbl || t == TSimpleType.stDtm)
-			{
-				double a = AsDouble(ALeft, t), b = AsDouble(ARight, t);
-				TDateTime r;
-				r.Value = AOp == '+' ? a + b : AOp == '-' ? a - b : AOp == '*' ? a * b : a / b;
-				return t == TSimpleType.stDtm ? (object)r : r.Value;
-			}
-			Type operand = t == TSimpleType.stDec ? typeof(decimal) : t == TSimpleType.stU64 ? typeof(ulong) : typeof(long);
-			decimal x = Convert.ToDecimal(As(ALeft, operand)), y = Convert.ToDecimal(As(ARight, operand));
-			try
-			{
-				decimal result = AOp == '+' ? x + y : AOp == '-' ? x - y : AOp == '*' ? x * y : x / y;
-				return t == TSimpleType.stDec ? result : Narrow(result, t);
-			}
-			catch (OverflowException)
-			{
-				throw new EVariantOverflowError();
-			}
-		}
-
-		static object Narrow(decimal AValue, TSimpleType AType)
-		{
-			bool wide = AType == TSimpleType.stI64 || AType == TSimpleType.stU32 || AType == TSimpleType.stU64;
-			if (!wide && AValue >= int.MinValue && AValue <= int.MaxValue) return (int)AValue;
-			if (AType == TSimpleType.stU32 && AValue >= 0 && AValue <= uint.MaxValue) return (uint)AValue;
-			if (AType == TSimpleType.stU64 && AValue >= 0 && AValue <= ulong.MaxValue) return (ulong)AValue;
-			if (AValue >= long.MinValue && AValue <= long.MaxValue) return (long)AValue;
-			throw new EVariantOverflowError();
-		}
-
-		// div mod and or xor shl shr: booleans and/or/xor as booleans, anything else as integers.
-		static object IntOp(object ALeft, object ARight, char AOp)
-		{
-			TSimpleType t = Coerce(ALeft, ARight);
-			if (t == TSimpleType.stNul) return DBNull.Value;
-			if (t == TSimpleType.stErr || t == TSimpleType.stObj) throw new EVariantInvalidOpError();
-			if (t == TSimpleType.stBoo && (AOp == '&' || AOp == '|' || AOp == '^'))
-			{
-				bool a = (bool)As(ALeft, typeof(bool)), b = (bool)As(ARight, typeof(bool));
-				return AOp == '&' ? a & b : AOp == '|' ? a | b : a ^ b;
-			}
-			long x = (long)As(ALeft, typeof(long)), y = (long)As(ARight, typeof(long)), r;
-			bool wide = t == TSimpleType.stI64 || t == TSimpleType.stU64;
-			switch (AOp)
-			{
-				case 'd': r = x / y; break;
-				case 'm': r = x % y; break;
-				case '&': r = x & y; break;
-				case '|': r = x | y; break;
-				case '^': r = x ^ y; break;
-				case '<': r = wide ? x << (int)y : (int)x << (int)y; break;
-				default: r = wide ? (long)((ulong)x >> (int)y) : (uint)x >> (int)y; break;
-			}
-			return Narrow(r, t);
-		}
-
-		public static object op_Addition(object ALeft, object ARight) { return Arith(ALeft, ARight, '+'); }
-		public static object op_Subtraction(object ALeft, object ARight) { return Arith(ALeft, ARight, '-'); }
-		public static object op_Multiply(object ALeft, object ARight) { return Arith(ALeft, ARight, '*'); }
-		public static object op_Division(object ALeft, object ARight) { return Arith(ALeft, ARight, '/'); }
-		public static object op_IntDivide(object ALeft, object ARight) { return IntOp(ALeft, ARight, 'd'); }
-		public static object op_Modulus(object ALeft, object ARight) { return IntOp(ALeft, ARight, 'm'); }
-		public static object op_LogicalAnd(object ALeft, object ARight) { return IntOp(ALeft, ARight, '&'); }
-		public static object op_LogicalOr(object ALeft, object ARight) { return IntOp(ALeft, ARight, '|'); }
-		public static object op_ExclusiveOr(object ALeft, object ARight) { return IntOp(ALeft, ARight, '^'); }
-		public static object op_LeftShift(object ALeft, object ARight) { return IntOp(ALeft, ARight, '<'); }
-		public static object op_RightShift(object ALeft, object ARight) { return IntOp(ALeft, ARight, '>'); }
-		public static object op_Increment(object AValue) { return Arith(AValue, 1, '+'); }
-		public static object op_Decrement(object AValue) { return Arith(AValue, 1, '-'); }
-		public static object op_UnaryPlus(object AValue) { return AValue; }
-
-		// A string negates as a number.
-		public static object op_UnaryNegation(object AValue)
-		{
-			return Arith(AValue is string ? As(AValue, typeof(double)) : AValue, -1, '*');
-		}
-
-		public static object op_LogicalNot(object AValue)
-		{
-			if (AValue is DBNull) return AValue;
-			if (AValue is bool) return !(bool)AValue;
-			return Narrow(~(long)As(AValue, typeof(long)), SimpleType(AValue));
-		}
-
 		public static object op_Trunc(object AValue)
 		{
 			return (long)global::System.Math.Truncate((double)As(AValue, typeof(double)));
-		}
-
-		public static object op_Round(object AValue)
-		{
-			return (long)global::System.Math.Round((double)As(AValue, typeof(double)));
 		}
 		#endregion
 
@@ -514,8 +401,6 @@ namespace Borland.Vcl
 			array.SetValue(As(AData, array.GetType().GetElementType()), AIndices);
 		}
 
-		public static object get_Items(object Self, int[] AIndices) { return ArrayGetElement(Self, AIndices); }
-		public static void set_Items(object Self, int[] AIndices, object AValue) { ArrayPutElement(Self, AValue, AIndices); }
 		#endregion
 
 		#region Errors
