@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using Xunit;
 
@@ -13,9 +14,9 @@ namespace NetCustomUpload.Tests.Upload
 		public UploadClassTests() { Directory.CreateDirectory(folder); }
 		public void Dispose() { Directory.Delete(folder, true); }
 
-		static UploadClass Receive(string localName = "report.txt")
+		static UploadClass Receive()
 		{
-			UploadRequest.Serve(UploadRequest.Form(localName, "text/plain", Content));
+			UploadRequest.Serve(UploadRequest.Form("report.txt", "text/plain", Content));
 			var upload = new UploadClass();
 			upload.ReadUpload();
 			return upload;
@@ -64,7 +65,7 @@ namespace NetCustomUpload.Tests.Upload
 			upload.SaveFile(path);
 			Assert.Equal("a_1.txt", upload.NewName);
 			Assert.Equal(new[] { "a.txt", "a_1.txt", "a~1.txt", "a~2.txt" },
-				Array.ConvertAll(Directory.GetFiles(folder), Path.GetFileName).OrderBy());
+				Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name, StringComparer.Ordinal));
 			Assert.Equal(Content, File.ReadAllBytes(Path.Combine(folder, "a~2.txt")));
 		}
 
@@ -105,10 +106,5 @@ namespace NetCustomUpload.Tests.Upload
 			var error = Assert.Throws<EUploadError>(() => new UploadClass().ReadUpload());
 			Assert.Equal("Improper use of NetCustomUpload component.", error.Message);
 		}
-	}
-
-	static class Sorting
-	{
-		public static string[] OrderBy(this string[] names) { Array.Sort(names, StringComparer.Ordinal); return names; }
 	}
 }
