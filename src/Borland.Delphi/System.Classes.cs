@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using System.Text;
 using System.Threading;
 
 namespace Borland.Delphi
@@ -25,12 +24,6 @@ namespace Borland.Delphi.Units
 
 		public static TVCLFreeNotify VCLFreeNotify;
 		public static TVCLGetClassName VCLGetClassName;
-
-		// The single-byte code page that AnsiString and the streaming text formats use.
-		public static Encoding AnsiEncoding
-		{
-			get { return Encoding.Default; }
-		}
 
 		public static Thread MainThread()
 		{
@@ -78,6 +71,5 @@ namespace Borland.Delphi.Units
 		{
 			return Size >= 4 ? Value : Value & (uint)((1L << (Size * 8)) - 1);
 		}
-
 	}
 }

@@ -134,7 +134,7 @@ namespace Borland.Delphi.Units
 
 		public static string BytesToString(byte[] A)
 		{
-			return A == null ? "" : AnsiString.Encoding.GetString(A);
+			return A == null ? "" : AnsiEncoding.GetString(A);
 		}
 
 		public static string AnsiToString(byte[] A)
@@ -149,7 +149,7 @@ namespace Borland.Delphi.Units
 
 		public static byte[] StringToBytes(string S)
 		{
-			return AnsiString.Encoding.GetBytes(S ?? "");
+			return AnsiEncoding.GetBytes(S ?? "");
 		}
 
 		public static byte[] BytesOf(AnsiString S)

@@ -21,7 +21,7 @@ namespace Borland.Delphi.Units
 		// Stores S into the ShortString data Dest as at most MaxLength ANSI characters.
 		public static void aog(ref byte[] Dest, int MaxLength, string S)
 		{
-			byte[] Chars = AnsiString.Encoding.GetBytes(S ?? "");
+			byte[] Chars = AnsiEncoding.GetBytes(S ?? "");
 			int Length = Math.Min(Chars.Length, MaxLength);
 			if (Dest == null || Dest.Length < Length + 1)
 				Dest = new byte[Length + 1];
@@ -32,7 +32,7 @@ namespace Borland.Delphi.Units
 		// The string that the ShortString data S holds.
 		public static string anm(byte[] S)
 		{
-			return S == null ? "" : AnsiString.Encoding.GetString(S, 1, S[0]);
+			return S == null ? "" : AnsiEncoding.GetString(S, 1, S[0]);
 		}
 	}
 }

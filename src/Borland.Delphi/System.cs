@@ -12,6 +12,12 @@ namespace Borland.Delphi.Units
 		static readonly Dictionary<Type, ClassReference> ClassReferences = new Dictionary<Type, ClassReference>();
 		static Dictionary<string, string> ResourceStrings;
 
+		// The code page of AnsiString, AnsiChar, ShortString and the streaming text formats.
+		public static global::System.Text.Encoding AnsiEncoding
+		{
+			get { return global::System.Text.Encoding.Default; }
+		}
+
 		// The class reference of a type: the instance of the class-reference type that
 		// the class declares for itself (its nested ...Class), else a plain one.
 		public static ClassReference GetClassReference(Type AType)

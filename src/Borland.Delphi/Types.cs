@@ -2,7 +2,6 @@
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Text;
 
 namespace Borland.Delphi
 {
@@ -46,7 +45,7 @@ namespace Borland.Delphi
 		public byte Value;
 		public static implicit operator AnsiChar(byte A) { AnsiChar R; R.Value = A; return R; }
 		public static implicit operator byte(AnsiChar A) { return A.Value; }
-		public static explicit operator char(AnsiChar A) { return AnsiString.Encoding.GetString(new[] { A.Value })[0]; }
+		public static explicit operator char(AnsiChar A) { return Units.System.AnsiEncoding.GetString(new[] { A.Value })[0]; }
 		public override string ToString() { return ((char)this).ToString(); }
 	}
 
@@ -54,10 +53,9 @@ namespace Borland.Delphi
 	public partial struct AnsiString
 	{
 		public byte[] Data;
-		internal static Encoding Encoding { get { return Encoding.Default; } }
 		public int Length { get { return Data == null ? 0 : Data.Length; } }
-		public static implicit operator AnsiString(string A) { AnsiString R; R.Data = A == null ? null : Encoding.GetBytes(A); return R; }
-		public static implicit operator string(AnsiString A) { return A.Data == null ? "" : Encoding.GetString(A.Data); }
+		public static implicit operator AnsiString(string A) { AnsiString R; R.Data = A == null ? null : Units.System.StringToBytes(A); return R; }
+		public static implicit operator string(AnsiString A) { return Units.System.BytesToString(A.Data); }
 		public override string ToString() { return this; }
 	}
 
