@@ -48,9 +48,9 @@ namespace Borland.Vcl.Units
                 }
                 else
                 {
-                    Magnitude = CheckFiniteValue(System.Math.Abs(System.Math.Log10(CheckFiniteValue(System.Math.Abs(Value)))));
+                    Magnitude = CheckFiniteValue(System.Math.Floor(System.Math.Log10(CheckFiniteValue(System.Math.Abs(Value)))));
                 }
-                if (Magnitude >= Precision)
+                if (Magnitude >= Precision || (Format == TFloatFormat.ffGeneral && Magnitude < -5))
                 {
                     Pattern = "0." + Borland.Delphi.Units.System.StringOfChar('#', Precision - 1) + "E-0";
                 }

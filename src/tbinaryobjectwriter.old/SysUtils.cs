@@ -59,8 +59,8 @@ namespace Borland.Vcl.Units
 		internal static readonly FileAccess[] AccessModes = {FileAccess.Read, FileAccess.Write, FileAccess.ReadWrite};
 		internal static readonly FileShare[] FileShareModes = {FileShare.Read | FileShare.Write,
 		                                                           FileShare.None,
-		                                                           FileShare.Write,
 		                                                           FileShare.Read,
+		                                                           FileShare.Write,
 		                                                           FileShare.ReadWrite,
 	                                                           };
 		internal static readonly SeekOrigin[] SeekOrigins = {SeekOrigin.Begin, SeekOrigin.Current, SeekOrigin.End};
@@ -559,7 +559,7 @@ namespace Borland.Vcl.Units
             int i = 1;
             temp = DequotedStr(Borland.Delphi.Units.System.BytesToString(S.Data), (char)(byte)AQuote, ref i);
             result.Data = Borland.Delphi.Units.System.StringToBytes(temp);
-            if (Borland.Delphi.Units.System.BytesToString(result.Data) == " ")
+            if (Borland.Delphi.Units.System.BytesToString(result.Data) == "")
                 result = S;
             return result;
         }
@@ -570,7 +570,7 @@ namespace Borland.Vcl.Units
             int i = 1;
             temp = DequotedStr(S, AQuote, ref i);
             result = temp;
-            if (result == " ")
+            if (result == "")
                 result = S;
             return result;
         }

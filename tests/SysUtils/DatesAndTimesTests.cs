@@ -39,6 +39,8 @@ namespace NetCustomUpload.Tests.SysUtils
 		{
 			TDateTime moment = SysUtils.EncodeDate(2024, 3, 5) + SysUtils.EncodeTime(14, 7, 9, 0);
 			Assert.Equal("2024-03-05 14:07:09", SysUtils.FormatDateTime("yyyy-mm-dd hh:nn:ss", moment));
+			Assert.Equal("05-03-2024 14:07:09", SysUtils.FormatDateTime("dd-mm-yyyy hh:mm:ss", moment));
+			Assert.Equal("5 3 14", SysUtils.FormatDateTime("d", moment) + " " + SysUtils.FormatDateTime("m", moment) + " " + SysUtils.FormatDateTime("h", moment));
 			string[] months = "Januar Februar März April Mai Juni Juli August September Oktober November Dezember".Split(' ');
 			string[] days = "So Mo Di Mi Do Fr Sa".Split(' ');
 			TFormatSettings german = new TFormatSettings { DateSeparator = ".", TimeSeparator = ":", TimeAMString = "", TimePMString = "",

@@ -53,6 +53,24 @@ namespace NetCustomUpload.Tests.SysUtils
 		}
 
 		[Fact]
+		public void ShareModesDenyWhatTheyName()
+		{
+			Directory.CreateDirectory(folder);
+			string file = Path.Combine(folder, "shared.txt");
+			File.WriteAllText(file, "x");
+			using (SysUtils.FileOpen(file, SysUtils.fmOpenReadWrite | SysUtils.fmShareDenyWrite))
+			{
+				SysUtils.FileOpen(file, SysUtils.fmOpenRead | SysUtils.fmShareDenyNone).Dispose();
+				Assert.Throws<IOException>(() => SysUtils.FileOpen(file, SysUtils.fmOpenWrite | SysUtils.fmShareDenyNone));
+			}
+			using (SysUtils.FileOpen(file, SysUtils.fmOpenReadWrite | SysUtils.fmShareDenyRead))
+			{
+				SysUtils.FileOpen(file, SysUtils.fmOpenWrite | SysUtils.fmShareDenyNone).Dispose();
+				Assert.Throws<IOException>(() => SysUtils.FileOpen(file, SysUtils.fmOpenRead | SysUtils.fmShareDenyNone));
+			}
+		}
+
+		[Fact]
 		public void WriteSeekAndReadAFile()
 		{
 			Directory.CreateDirectory(folder);

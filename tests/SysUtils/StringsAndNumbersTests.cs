@@ -42,12 +42,18 @@ namespace NetCustomUpload.Tests.SysUtils
 			Assert.Equal("1.234,50", SysUtils.FloatToStrF(1234.5, TFloatFormat.ffNumber, 15, 2, CommaDecimals()));
 			Assert.Equal("0,13", SysUtils.FloatToStrF(0.125, TFloatFormat.ffFixed, 15, 2, CommaDecimals()));
 			Assert.Equal("13,00", SysUtils.FloatToStrF(12.5, TFloatFormat.ffFixed, 2, 2, CommaDecimals()));
+			Assert.Equal("0,333333333333333", SysUtils.FloatToStr(1.0 / 3, CommaDecimals()));
+			Assert.Equal("0,000123456789", SysUtils.FloatToStr(0.000123456789, CommaDecimals()));
+			Assert.Equal("1,5E-10", SysUtils.FloatToStr(1.5E-10, CommaDecimals()));
+			Assert.Equal("0,00", SysUtils.FloatToStrF(0.000123, TFloatFormat.ffFixed, 15, 2, CommaDecimals()));
 			Assert.Throws<EConvertError>(() => SysUtils.StrToFloat("1.5x", CommaDecimals()));
 		}
 
 		[Fact]
-		public void BooleansFromText()
+		public void BooleansToAndFromText()
 		{
+			Assert.Equal("-1", SysUtils.BoolToStr(true));
+			Assert.Equal("0", SysUtils.BoolToStr(false));
 			Assert.True(SysUtils.StrToBool("true"));
 			Assert.False(SysUtils.StrToBool("0"));
 			Assert.Equal("'maybe' is not a valid boolean value", Assert.Throws<EConvertError>(() => SysUtils.StrToBool("maybe")).Message);
@@ -61,6 +67,7 @@ namespace NetCustomUpload.Tests.SysUtils
 			Assert.True(SysUtils.CompareText("abc", "ABD") < 0);
 			Assert.Equal("'it''s'", SysUtils.QuotedStr("it's"));
 			Assert.Equal("it's", SysUtils.AnsiDequotedStr("'it''s'", '\''));
+			Assert.Equal("plain", SysUtils.AnsiDequotedStr("plain", '"'));
 			Assert.Equal("a+b-c", SysUtils.StringReplace("a-b-c", "-", "+", 0));
 			Assert.Equal("a+b+c", SysUtils.StringReplace("a-b-c", "-", "+", TReplaceFlags.rfReplaceAll));
 			Assert.Equal("x-x", SysUtils.StringReplace("Ab-aB", "ab", "x", TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase));

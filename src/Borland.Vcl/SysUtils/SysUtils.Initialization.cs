@@ -17,7 +17,7 @@ namespace Borland.Vcl.Units
 		{
 			RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
 			RuntimeHelpers.RunClassConstructor(typeof(SysConst).TypeHandle);
-			PlainBoolStrs = new string[] { "False", "True" };
+			PlainBoolStrs = new string[] { "0", "-1" };
 			ShortMonthNames = new string[12];
 			LongMonthNames = new string[12];
 			ShortDayNames = new string[7];

@@ -280,7 +280,7 @@ public sealed partial class SysUtils
     public static string ConvertDelphiDateTimeFormat(/*const*/[In]string Format)
     {
         int I, L;
-        char C;
+        char C, LastToken;
         int N;
         StringBuilder SB;
         int Monthpos, Minpos;
@@ -312,6 +312,7 @@ public sealed partial class SysUtils
             I = 1;
             Monthpos = -1;
             Minpos = -1;
+            LastToken = ' ';
 
             while (I <= L)
             {
@@ -437,7 +438,11 @@ public sealed partial class SysUtils
                         break;
                     case 'M':
                     case 'm':
-                        I = AddStringToFormat(SB, I, "M");
+                        N = 0;
+                        while ((I + N <= L) && ((Format[I + N - 1] == 'm') || (Format[I + N - 1] == 'M')))
+                            N++;
+                        SB.Append(Unit.StringOfChar(LastToken == 'H' ? 'm' : 'M', N));
+                        I += N;
                         break;
                     case 'Y':
                     case 'y':
@@ -504,9 +509,13 @@ public sealed partial class SysUtils
                         I = AddStringToFormat(SB, I, Unit.CharToString(C));
                         break;
                 }
+                if (char.IsLetter(C))
+                    LastToken = char.ToUpper(C);
             }
 
             Result = SB.ToString();
+            if (Result.Length == 1)
+                Result = "%" + Result;
         }
         return Result;
     }
