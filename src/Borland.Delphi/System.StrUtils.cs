@@ -14,10 +14,10 @@ namespace Borland.Delphi.Units
 			return S.IndexOf(SubStr, StringComparison.Ordinal) + 1;
 		}
 
-		// The upper case of an ASCII letter a..z; any other character as it is.
+		// The upper case of a character, folded as SysUtils.UpperCase folds a string.
 		public static char UpCase(char Ch)
 		{
-			return Ch >= 'a' && Ch <= 'z' ? (char)(Ch - ('a' - 'A')) : Ch;
+			return char.ToUpper(Ch);
 		}
 	}
 }

@@ -49,6 +49,8 @@ namespace NetCustomUpload.Tests.Core
 			Types.OffsetRect(ref rect, -10, 5);
 			AssertRect(0, 25, 30, 65, rect);
 			Assert.True(Types.PointsEqual(Types.Point(15, 45), Types.CenterPoint(rect)));
+			Assert.True(Types.PointsEqual(Types.Point(-3, -5), Types.CenterPoint(Types.Rect(-5, -9, 0, 0))));
+			Assert.True(Types.PointsEqual(Types.Point(2050000000, 5), Types.CenterPoint(Types.Rect(2000000000, 0, 2100000000, 10))));
 			Assert.True(Types.IsRectEmpty(Types.Rect(5, 5, 5, 10)));
 			Assert.True(Types.InvalidPoint(Types.SmallPoint(0xFFFFFFFF)));
 		}

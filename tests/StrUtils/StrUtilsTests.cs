@@ -43,6 +43,8 @@ namespace NetCustomUpload.Tests.StrUtils
 			// without whole words, backward finds the one in "scatter"; matching case, none
 			Assert.Equal(13, S.SearchBuf(Buf, 19, 0, "cat", 0));
 			Assert.Equal(-1, S.SearchBuf(Buf, 1, 0, "CAT", TStringSearchOptions.soDown | TStringSearchOptions.soMatchCase));
+			// ignoring case folds accented letters too
+			Assert.Equal(0, S.SearchBuf("Café au lait".ToCharArray(), 12, 0, 0, "Café", TStringSearchOptions.soDown));
 		}
 
 		[Fact]

@@ -37,6 +37,13 @@ namespace NetCustomUpload.Tests.Windows
 		}
 
 		[Fact]
+		public void WindowClassInfoHoldsAWholeWindowClass()
+		{
+			Func<string, int> size = name => Marshal.SizeOf(typeof(WinUtils).Assembly.GetType("Borland.Vcl.Units.Windows+" + name, true));
+			Assert.Equal(size("tagWNDCLASS"), size("TWndClassInfo"));
+		}
+
+		[Fact]
 		public void PointToLParamPacksXLowAndYHigh()
 		{
 			Assert.Equal(0x00070005, WinUtils.PointToLParam(TPoint.Create(5, 7)));

@@ -153,7 +153,7 @@ namespace Borland.Vcl
 
 		public TPoint GetCenterPoint()
 		{
-			return TPoint.Create((Left + Right) / 2, (Top + Bottom) / 2);
+			return TPoint.Create((Right - Left) / 2 + Left, (Bottom - Top) / 2 + Top);
 		}
 
 		public bool Equals(TRect R)

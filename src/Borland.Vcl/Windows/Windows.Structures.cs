@@ -35,6 +35,23 @@ namespace Borland.Vcl.Units
 			public string lpszClassName;
 		}
 
+		// The window class that GetClassInfo fills: tagWNDCLASS's fields, with the pointers that
+		// Windows owns (window procedure, menu and class names) left as pointers.
+		[StructLayout(LayoutKind.Sequential)]
+		public struct TWndClassInfo
+		{
+			public uint style;
+			public IntPtr lpfnWndProc;
+			public int cbClsExtra;
+			public int cbWndExtra;
+			[HINST] public int hInstance;
+			[HICON] public int hIcon;
+			public int hCursor;
+			public int hbrBackground;
+			public IntPtr lpszMenuName;
+			public IntPtr lpszClassName;
+		}
+
 		// A code page's character size, default character and lead-byte ranges (pairs, ending in 0, 0).
 		[StructLayout(LayoutKind.Sequential)]
 		public struct _cpinfo
@@ -66,7 +83,6 @@ namespace Borland.Vcl.Units
 		public struct TDeviceGammaRamp { }
 		public struct TISHMisc { }
 		public struct TMaxLogPalette { }
-		public struct TWndClassInfo { }
 		public struct TWndClassInfoEx { }
 		public struct _ABC { }
 		public struct _ABCFLOAT { }
