@@ -510,7 +510,7 @@ public sealed partial class SysUtils
                         break;
                 }
                 if (char.IsLetter(C))
-                    LastToken = char.ToUpper(C);
+                    LastToken = Unit.UpCase(C);
             }
 
             Result = SB.ToString();
