@@ -121,7 +121,7 @@ namespace Borland.Delphi.Units
 		// A Delphi set of byte-sized elements is a bit array of Size bytes.
 		public static bool InSet(byte[] ASet, byte AElement, int Size)
 		{
-			return ASet != null && (ASet[AElement >> 3] & (1 << (AElement & 7))) != 0;
+			return ASet != null && (AElement >> 3) < Size && (ASet[AElement >> 3] & (1 << (AElement & 7))) != 0;
 		}
 
 		// Include: adds the element to the set.
