@@ -351,6 +351,18 @@ Borland.Vcl.Units.Math.InitializeConstants();
 		public static void Frexp([In, Borland.Delphi.Extended] double X, [Borland.Delphi.Extended] ref double Mantissa, ref int Exponent)
 		{
 			long LTemp = BitConverter.DoubleToInt64Bits(X);
+			if (X == 0)
+			{
+				Mantissa = X;
+				Exponent = 0;
+				return;
+			}
+			if ((LTemp & 0x7FF0000000000000L) == 0)
+			{
+				Frexp(X * 18014398509481984.0, ref Mantissa, ref Exponent);
+				Exponent = Exponent - 54;
+				return;
+			}
 			Exponent = (int)(((ulong)LTemp >> 52) & 0x7FF) - 0x3FF + 1;
 			LTemp = LTemp & unchecked((long)0x800FFFFFFFFFFFFFUL) | 0x3FF0000000000000L;
 			Mantissa = CheckFinite(BitConverter.ToDouble(BitConverter.GetBytes(LTemp), 0) / 2);
@@ -1039,7 +1051,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			if (Num == 1)
 			{
 				Mean = Data[0];
-				StdDev = Data[0];
+				StdDev = (double)0.0;
 			}
 			else
 			{

@@ -33,6 +33,14 @@ namespace NetCustomUpload.Tests.Math
 			Assert.Equal(1.0, M.Power(0, 0));
 			Assert.Equal(3.0, M.LogN(2, 8), 12);
 			Assert.Equal(-2.0, M.LogN(10, 0.01), 12);
+			double mantissa = 1;
+			int exponent = 1;
+			M.Frexp(0, ref mantissa, ref exponent);
+			Assert.Equal(0.0, mantissa);
+			Assert.Equal(0, exponent);
+			M.Frexp(double.Epsilon, ref mantissa, ref exponent);
+			Assert.Equal(0.5, mantissa);
+			Assert.Equal(-1073, exponent);
 		}
 
 		[Fact]
@@ -56,6 +64,8 @@ namespace NetCustomUpload.Tests.Math
 			M.MeanAndStdDev(Data, ref mean, ref stdDev);
 			Assert.Equal(5.0, mean);
 			Assert.Equal(System.Math.Sqrt(32.0 / 7), stdDev, 12);
+			M.MeanAndStdDev(new double[] { 7 }, ref mean, ref stdDev);
+			Assert.Equal(0.0, stdDev);
 		}
 
 		[Fact]
