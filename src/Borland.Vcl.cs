@@ -207,9 +207,11 @@ namespace Borland.Vcl
         Int32 GetDocumentation2(
             Int32 memid,
             UInt32 lcid,
-            string pbstrHelpString,
+            [MarshalAs(UnmanagedType.BStr)]
+            out string pbstrHelpString,
             IntPtr pdwHelpStringContext,
-            string pbstrHelpStringDll);
+            [MarshalAs(UnmanagedType.BStr)]
+            out string pbstrHelpStringDll);
 
         [return: HRESULT]
         [PreserveSig]
@@ -302,7 +304,7 @@ namespace Borland.Vcl
             string szNameBuf,
             Int32 lHashVal,
             [MarshalAs(UnmanagedType.LPArray), Out]
-            /* Array of TITypeLib */ ITypeLib[] rgptinfo,
+            /* Array of TITypeInfo */ ITypeInfo[] rgptinfo,
             [MarshalAs(UnmanagedType.LPArray), Out]
             Int32[] /* TIntList */ rgmemid,
             out UInt16 pcFound);
@@ -373,7 +375,7 @@ namespace Borland.Vcl
             string szNameBuf,
             Int32 lHashVal,
             [MarshalAs(UnmanagedType.LPArray), Out]
-            /* Array of TITypeLib */ ITypeLib[] rgptinfo,
+            /* Array of TITypeInfo */ ITypeInfo[] rgptinfo,
             [MarshalAs(UnmanagedType.LPArray), Out]
             Int32[] /* TIntList */ rgmemid,
             out UInt16 pcFound);
