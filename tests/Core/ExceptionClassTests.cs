@@ -32,6 +32,8 @@ namespace NetCustomUpload.Tests.Core
 			Assert.True(TObjectHelper.InheritsFrom(found, EStreamError.db.aal));
 			Assert.False(TObjectHelper.InheritsFrom(EStreamError.db.aal, found));
 			Assert.Equal("EParserError", EParserError.ClassName(EParserError.EParserErrorMetaclass.Prototype));
+			EExternal.EExternalMetaclass external = EExternalException.EExternalExceptionMetaclass.ClassRef2;
+			Assert.IsType<EExternalException>(external.Create("x"));
 		}
 	}
 }

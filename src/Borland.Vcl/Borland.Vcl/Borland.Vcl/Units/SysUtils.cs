@@ -182,19 +182,19 @@ namespace Borland.Vcl
                 RuntimeHelpers.RunClassConstructor(typeof(EExternalException).TypeHandle);
             }
 
-            public virtual object Create()
+            public override object Create()
             {
                 object obj2 = new EExternalException();
                 return obj2;
             }
 
-            public virtual object Create(string message)
+            public override object Create(string message)
             {
                 object obj2 = new EExternalException(message);
                 return obj2;
             }
 
-            public virtual object Create(string message, Exception innerException)
+            public override object Create(string message, Exception innerException)
             {
                 object obj2 = new EExternalException(message, innerException);
                 return obj2;
