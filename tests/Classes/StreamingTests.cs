@@ -77,6 +77,44 @@ namespace NetCustomUpload.Tests.Classes
 			Assert.Same(read, TComponentHelper.get_Owner(read.Other));
 		}
 
+		public class TSized : TCollectionItem
+		{
+			public class SizedClassRef : CollectionItemClassRef
+			{
+				public SizedClassRef() { FInstanceTypeHandle = typeof(TSized).TypeHandle; }
+				public override object CreateInstance(TCollection Collection) { return new TSized(Collection); }
+			}
+
+			public TSized(TCollection Collection) : base(Collection) { }
+			public int Size { get; set; }
+		}
+
+		public class TSettings : MarshalByRefObject
+		{
+			readonly TCollection items = new TCollection(new TSized.SizedClassRef());
+			public TCollection Items { get { return items; } }
+		}
+
+		public class TSettled : System.ComponentModel.Component
+		{
+			readonly TSettings settings = new TSettings();
+			public TSettings Settings { get { return settings; } }
+		}
+
+		[Fact]
+		public void CollectionOfASubObjectIsReadBack()
+		{
+			Unit.RegisterClass(Borland.Delphi.Units.System.GetClassReference(typeof(TSettled)));
+			TSettled root = new TSettled();
+			((TSized)root.Settings.Items.Add()).Size = 7;
+			TMemoryStream stream = new TMemoryStream();
+			stream.WriteComponent(root);
+			stream.Position = 0;
+			TSettled read = (TSettled)stream.ReadComponent(null);
+			Assert.Equal(1, read.Settings.Items.Count);
+			Assert.Equal(7, ((TSized)read.Settings.Items[0]).Size);
+		}
+
 		[Fact]
 		public void FreeingAComponentMarksWhatItOwnsAsDestroying()
 		{

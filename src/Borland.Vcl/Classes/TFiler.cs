@@ -290,7 +290,16 @@ namespace Borland.Vcl
 				for (int i = 0; i < Value.Count; i++)
 				{
 					WriteListBegin();
-					WriteProperties(Value[i]);
+					string path = FPropPath;
+					FPropPath = "";
+					try
+					{
+						WriteProperties(Value[i]);
+					}
+					finally
+					{
+						FPropPath = path;
+					}
 					WriteListEnd();
 				}
 			WriteListEnd();
