@@ -55,6 +55,20 @@ namespace NetCustomUpload.Tests.Classes
 		}
 
 		[Fact]
+		public void SortedListIgnoresADuplicateAndKeepsTheFirstObject()
+		{
+			TStringList list = new TStringList();
+			list.Sorted = true;
+			list.Duplicates = TDuplicates.dupIgnore;
+			object first = new object();
+			list.AddObject("b", first);
+			list.AddObject("a", null);
+			Assert.Equal(1, list.AddObject("b", new object()));
+			Assert.Equal(2, list.Count);
+			Assert.Same(first, list.get_Objects(1));
+		}
+
+		[Fact]
 		public void AtomicValuesAndRecall()
 		{
 			TAtomicValues values = new TAtomicValues();

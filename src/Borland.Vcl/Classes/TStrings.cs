@@ -69,8 +69,10 @@ namespace Borland.Vcl
 
 		public int AddObject([In] string S, object AObject)
 		{
+			int before = GetCount();
 			int Result = Add(S);
-			PutObject(Result, AObject);
+			if (GetCount() > before)
+				PutObject(Result, AObject);
 			return Result;
 		}
 
