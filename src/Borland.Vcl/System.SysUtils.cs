@@ -61,8 +61,15 @@ namespace Borland.Vcl.Units
 			bool result = File.Exists(OldName);
 			if (result)
 			{
-				File.Move(OldName, NewName);
-				result = File.Exists(NewName);
+				try
+				{
+					File.Move(OldName, NewName);
+					result = File.Exists(NewName);
+				}
+				catch (IOException)
+				{
+					result = false;
+				}
 			}
 			return result;
 		} //RenameFile

@@ -53,6 +53,18 @@ namespace NetCustomUpload.Tests.SysUtils
 		}
 
 		[Fact]
+		public void RenameFileMovesButRefusesATakenName()
+		{
+			Directory.CreateDirectory(folder);
+			string a = Path.Combine(folder, "a.txt"), b = Path.Combine(folder, "b.txt"), c = Path.Combine(folder, "c.txt");
+			File.WriteAllText(a, "a");
+			File.WriteAllText(b, "b");
+			Assert.False(SysUtils.RenameFile(a, b));
+			Assert.True(SysUtils.RenameFile(a, c));
+			Assert.Equal("a", File.ReadAllText(c));
+		}
+
+		[Fact]
 		public void ShareModesDenyWhatTheyName()
 		{
 			Directory.CreateDirectory(folder);
