@@ -22,6 +22,7 @@ namespace NetCustomUpload.Tests.Variants
 			Assert.Equal(12, Assert.IsType<int>(value));
 			Assert.Equal(new System.DateTime(1899, 12, 30), Variants.VarAsType(Variants.Unassigned(), Variants.varDateTime));
 			Assert.Equal("Invalid variant type conversion", Assert.Throws<EVariantTypeCastError>(() => Variants.VarAsType("x", Variants.varInteger)).Message);
+			Assert.Null(VariantHelper.CopyAsSystemType(Variants.Null(), typeof(int), false));
 		}
 
 		[Fact]

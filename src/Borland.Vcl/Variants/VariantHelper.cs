@@ -164,7 +164,7 @@ namespace Borland.Vcl
 			}
 			catch (Exception E)
 			{
-				if (E is EVariantError || !(E is FormatException || E is InvalidCastException || E is ArgumentException)) throw;
+				if (!(E is EVariantTypeCastError) && (E is EVariantError || !(E is FormatException || E is InvalidCastException || E is ArgumentException))) throw;
 				if (ARaise) throw new EVariantTypeCastError();
 			}
 			return null;
