@@ -66,6 +66,13 @@ namespace NetCustomUpload.Tests.StrUtils
 		}
 
 		[Fact]
+		public void DupeStringRepeatsAndGivesNothingForANegativeCount()
+		{
+			Assert.Equal("ababab", S.DupeString("ab", 3));
+			Assert.Equal("", S.DupeString("ab", -1));
+		}
+
+		[Fact]
 		public void IndexTextOfAMissingValueIsMinusOne()
 		{
 			Assert.Equal(1, S.IndexText("B", "a", "b"));

@@ -647,7 +647,7 @@ namespace Borland.Vcl.Units
 			 int ACount
 		)
 		{
-			System.Text.StringBuilder RESULT = new System.Text.StringBuilder((AText != null ? AText.Length : 0) * ACount);
+			System.Text.StringBuilder RESULT = new System.Text.StringBuilder((AText != null ? AText.Length : 0) * (ACount > 0 ? ACount : 0));
 			if (ACount > 0)
 			{
 				do
