@@ -74,9 +74,9 @@ namespace Borland.Vcl
 		public ushort wShowWindow;
 		public ushort cbReserved2;
 		public IntPtr lpReserved2;
-		public int hStdInput;
-		public int hStdOutput;
-		public int hStdError;
+		public IntPtr hStdInput;
+		public IntPtr hStdOutput;
+		public IntPtr hStdError;
 	}
 
 	// The UNC name that WNetGetUniversalName gives for a local path (info level 1).
