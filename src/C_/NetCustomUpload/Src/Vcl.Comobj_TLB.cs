@@ -299,10 +299,13 @@ namespace Borland.Vcl
     public interface IQuickActivate
     {
         [return: HRESULT]
+        [MethodImpl(MethodImplOptions.PreserveSig)]
         int QuickActivate(ref global::Borland.Vcl.tagQACONTAINER qaCont, ref global::Borland.Vcl.tagQACONTROL qaCtrl);
         [return: HRESULT]
+        [MethodImpl(MethodImplOptions.PreserveSig)]
         int SetContentExtent([In] ref TPoint sizel);
         [return: HRESULT]
+        [MethodImpl(MethodImplOptions.PreserveSig)]
         int GetContentExtent(out TPoint sizel);
     }
 
