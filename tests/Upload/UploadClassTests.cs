@@ -14,9 +14,9 @@ namespace NetCustomUpload.Tests.Upload
 		public UploadClassTests() { Directory.CreateDirectory(folder); }
 		public void Dispose() { Directory.Delete(folder, true); }
 
-		static UploadClass Receive()
+		static UploadClass Receive(string fileName = "report.txt")
 		{
-			UploadRequest.Serve(UploadRequest.Form("report.txt", "text/plain", Content));
+			UploadRequest.Serve(UploadRequest.Form(fileName, "text/plain", Content));
 			var upload = new UploadClass();
 			upload.ReadUpload();
 			return upload;
@@ -33,6 +33,15 @@ namespace NetCustomUpload.Tests.Upload
 			Assert.Equal(Content.Length, upload.FileSize());
 			Assert.Equal(Content, upload.FileToArray());
 			Assert.Equal(Content, upload.FileToStream().ToArray());
+		}
+
+		[Fact]
+		public void FileNameInANonLatinScriptLeavesThePartWhole()
+		{
+			var upload = Receive("отчёт.txt");
+			Assert.Equal("отчёт.txt", upload.FileName());
+			Assert.Equal("text/plain", upload.ContentType());
+			Assert.Equal(Content, upload.FileToArray());
 		}
 
 		[Fact]

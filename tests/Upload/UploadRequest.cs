@@ -43,7 +43,7 @@ namespace NetCustomUpload.Tests.Upload
 		public static byte[] Form(string fileName, string contentType, byte[] content, string boundary = Boundary)
 		{
 			var s = new MemoryStream();
-			Action<string> put = t => { var b = Encoding.ASCII.GetBytes(t); s.Write(b, 0, b.Length); };
+			Action<string> put = t => { var b = Encoding.UTF8.GetBytes(t); s.Write(b, 0, b.Length); };
 			put("--" + boundary + "\r\nContent-Disposition: form-data; name=\"before\"\r\n\r\nfirst value\r\n");
 			put("--" + boundary + "\r\nContent-Disposition: form-data; name=\"upload\"; filename=\"" + fileName + "\"\r\n");
 			put("Content-Type: " + contentType + "\r\n\r\n");

@@ -11,6 +11,7 @@ using System.Web.Security;
 using System.Web.Profile;
 using System.IO;
 using System.ComponentModel;
+using System.Text;
 
 namespace NetCustomUpload {
 	public class UploadClass {
@@ -78,10 +79,8 @@ namespace NetCustomUpload {
 									return;
 								}
 							};
-							Array.Resize(ref lineChars, (int)(state.BytesToRead));
-							state.HeadReader.Read(lineChars, 0, (int)(state.BytesToRead));
+							line = Encoding.UTF8.GetString(state.HeadReader.ReadBytes((int)(state.BytesToRead)));
 							HeadStream.Seek(state.TrailingBytes, SeekOrigin.Current);
-							line = new string(lineChars);
 							if (line.StartsWith(("Content-Disposition: form-data; name="))) {
 								line = line.Remove(0, 37);
 								quote[0] = '"';
