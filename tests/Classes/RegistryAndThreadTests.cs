@@ -67,5 +67,30 @@ namespace NetCustomUpload.Tests.Classes
 			Assert.Equal("in main", worker.Raised);
 			Assert.False(Unit.CheckSynchronize(0));
 		}
+
+		class Waiter : TThread
+		{
+			public Waiter() : base(false)
+			{
+			}
+
+			protected override void Execute()
+			{
+				while (!Terminated)
+					Thread.Sleep(10);
+			}
+		}
+
+		[Fact]
+		public void DisposingASuspendedThreadResumesItToTheEnd()
+		{
+			Waiter waiter = new Waiter();
+			waiter.Handle.IsBackground = true;
+			Thread.Sleep(50);
+			waiter.Suspend();
+			Thread disposer = new Thread(waiter.Dispose) { IsBackground = true };
+			disposer.Start();
+			Assert.True(disposer.Join(5000));
+		}
 	}
 }

@@ -227,7 +227,7 @@ namespace Borland.Vcl {
             if (!Disposed_) {
                 if ((FHandle != null) && FStarted && !FFinished) {
                     Terminate();
-                    if (!FHandle.IsAlive) {
+                    while (FSuspendCount > 0) {
                         Resume();
                     }
                     WaitFor();
@@ -627,10 +627,15 @@ namespace Borland.Vcl {
             Win32ThreadStarter Win32ThreadStarter = new Win32ThreadStarter(this);
             FHandle = new Thread(Win32ThreadStarter.ThreadProc);
             FStarted = true; // dont try to start again on Resume.
+            if (FCreateSuspended) {
+                FSuspendCount = 1;
+            }
             FHandle.Start();
             Win32ThreadStarter.FSignal.WaitOne();
             if (FCreateSuspended) {
-                Suspend();
+                while ((FHandle.ThreadState & global::System.Threading.ThreadState.Suspended) == 0) {
+                    Thread.Sleep(0);
+                }
             }
             // clean up thread proc state
             Win32ThreadStarter.FSignal.Close();
@@ -685,6 +690,9 @@ namespace Borland.Vcl {
                 Thread.FThreadID = (int)Borland.Vcl.Units.Windows.GetCurrentThreadId();
             }
             FSignal.Set();
+            if (FThread.FCreateSuspended) {
+                global::System.Threading.Thread.CurrentThread.Suspend();
+            }
         }
     }
 }
