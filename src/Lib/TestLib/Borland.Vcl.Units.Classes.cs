@@ -738,7 +738,7 @@ public sealed partial class Classes {
     }
 
     internal static void MarkFixupFinished(ref DependencyLists lists, System.MarshalByRefObject Instance) {
-        if (lists.FinishedList.IndexOf(Instance) < 0 && lists.NotFinishedList.IndexOf(Instance) >= 0) {
+        if (lists.FinishedList.IndexOf(Instance) < 0 && lists.NotFinishedList.IndexOf(Instance) < 0) {
             lists.FinishedList.Add(Instance);
         }
     }
@@ -858,10 +858,10 @@ public sealed partial class Classes {
                     }
                 }
             }
-            GlobalFixupReferences();
         } finally {
             GlobalFixupList.UnlockList();
         }
+        GlobalFixupReferences();
     }
 
     public static void RemoveFixupReferences(System.ComponentModel.Component Root, [In] string RootName) {
