@@ -394,7 +394,7 @@ namespace Borland.Vcl {
         {
             short __result;
             int ATmpRes = VariantHelper.op_Implicit(op_Implicit(AValue));
-            if (((uint)(ATmpRes - -(int)(short.MinValue))) > 65535u) {
+            if (((uint)(ATmpRes - (int)(short.MinValue))) > 65535u) {
                 throw ((Exception)(Borland.Delphi.Units.System.ale()));
             }
              __result = ((short)(ATmpRes));
@@ -455,7 +455,7 @@ namespace Borland.Vcl {
         {
             sbyte __result;
             int ATmpRes = VariantHelper.op_Implicit(op_Implicit(AValue));
-            if (((uint)(ATmpRes - -(int)(sbyte.MinValue))) > 255u) {
+            if (((uint)(ATmpRes - (int)(sbyte.MinValue))) > 255u) {
                 throw ((Exception)(Borland.Delphi.Units.System.ale()));
             }
              __result = ((sbyte)(ATmpRes));
