@@ -751,7 +751,7 @@ namespace Borland.Vcl.Units
           Result = SysUtils.Format("%s %s-", new object[2] { (object) CurrSymbol, (object) Value });
           break;
         case 12:
-          Result = SysUtils.Format("%s %s", new object[2] { (object) CurrSymbol, (object) Value });
+          Result = SysUtils.Format("%s -%s", new object[2] { (object) CurrSymbol, (object) Value });
           break;
         case 13:
           Result = SysUtils.Format("%s -%s", new object[2] { (object) Value, (object) CurrSymbol });

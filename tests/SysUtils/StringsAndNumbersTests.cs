@@ -47,6 +47,9 @@ namespace NetCustomUpload.Tests.SysUtils
 			Assert.Equal("1,5E-10", SysUtils.FloatToStr(1.5E-10, CommaDecimals()));
 			Assert.Equal("0,00", SysUtils.FloatToStrF(0.000123, TFloatFormat.ffFixed, 15, 2, CommaDecimals()));
 			Assert.Throws<EConvertError>(() => SysUtils.StrToFloat("1.5x", CommaDecimals()));
+			TFormatSettings symbolThenMinus = CommaDecimals();
+			symbolThenMinus.NegCurrFormat = 12;
+			Assert.Equal("EUR -1,50", SysUtils.FloatToStrF(-1.5, TFloatFormat.ffCurrency, 15, 2, symbolThenMinus));
 		}
 
 		[Fact]
