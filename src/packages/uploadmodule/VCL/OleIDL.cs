@@ -379,18 +379,23 @@ namespace Borland.Vcl
 		[return: MarshalAs(UnmanagedType.I4)]
 		Int32 GetClassID([Out] out Guid classID);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: MarshalAs(UnmanagedType.I4)]
 		Int32 IsDirty();
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: MarshalAs(UnmanagedType.I4)]
 		Int32 Load([In, MarshalAs(UnmanagedType.LPWStr)] string pszFileName, int dwMode);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: MarshalAs(UnmanagedType.I4)]
 		Int32 Save([In, MarshalAs(UnmanagedType.LPWStr)] string pszFileName, Borland.Delphi.LongBool fRemember);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: MarshalAs(UnmanagedType.I4)]
 		Int32 SaveCompleted([In, MarshalAs(UnmanagedType.LPWStr)] string pszFileName);
 
+		[MethodImpl(MethodImplOptions.PreserveSig)]
 		[return: MarshalAs(UnmanagedType.I4)]
 		Int32 GetCurFile([MarshalAs(UnmanagedType.LPWStr)] out string pszFileName);
 	}
