@@ -2192,7 +2192,7 @@ namespace Borland.Vcl.Units
                 }
                 if (Attribute != null)
                 {
-                    Result = (Attribute as System.ComponentModel.DesignerSerializationVisibilityAttribute).Visibility == System.ComponentModel.DesignerSerializationVisibility.Visible;
+                    Result = (Attribute as System.ComponentModel.DesignerSerializationVisibilityAttribute).Visibility != System.ComponentModel.DesignerSerializationVisibility.Hidden;
                 }
                 else if (APropInfo is System.Reflection.PropertyInfo)
                 {
