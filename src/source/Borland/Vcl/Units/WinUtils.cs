@@ -125,7 +125,10 @@ namespace Borland.Vcl.Units {
             UtilWindowClass.hInstance = HInstance();
             string sourceString = "%s.%d";
             object[] args = new object[] { UtilWindowClass.lpszClassName, AppDomain.CurrentDomain.GetHashCode() };
-            UtilWindowClass.lpszClassName = SysUtils.Format(sourceString, args);
+            if (UtilWindowClass.lpszClassName == "TPUtilWindow")
+            {
+                UtilWindowClass.lpszClassName = SysUtils.Format(sourceString, args);
+            }
             TWndClassInfo classInfo;
             if ((int) Windows.GetClassInfo(HInstance(), UtilWindowClass.lpszClassName, out classInfo) == 0)
             {
