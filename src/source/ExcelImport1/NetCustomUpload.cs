@@ -532,7 +532,7 @@ namespace Borland.Vcl
         int DAdvise(
             [In] ref Borland.Vcl.tagFORMATETC formatetc, 
             int advf, 
-            [In] ref Borland.Vcl.IAdviseSink advSink, 
+            [In] [MarshalAs(UnmanagedType.Interface)] Borland.Vcl.IAdviseSink advSink, 
             out int dwConnection); 
 
         [PreserveSig]
