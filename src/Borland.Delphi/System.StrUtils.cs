@@ -17,7 +17,7 @@ namespace Borland.Delphi.Units
 		// The upper case of a character, folded as SysUtils.UpperCase folds a string.
 		public static char UpCase(char Ch)
 		{
-			return char.ToUpper(Ch);
+			return char.ToUpperInvariant(Ch);
 		}
 	}
 }

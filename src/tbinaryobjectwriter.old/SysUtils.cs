@@ -86,7 +86,7 @@ namespace Borland.Vcl.Units
 
 		public static string UpperCase([In] string S)
 		{
-            return ((S != null) && (S.Length > 0)) ? S.ToUpper() : "";
+            return ((S != null) && (S.Length > 0)) ? S.ToUpper(CultureInfo.InvariantCulture) : "";
 		}
 
 		public static string UpperCase([In] string S, TLocaleOptions LocaleOptions)
@@ -106,7 +106,7 @@ namespace Borland.Vcl.Units
 
 		public static string LowerCase([In] string S)
 		{
-			return ((S != null) && (S.Length > 0)) ? S.ToLower() : "";
+			return ((S != null) && (S.Length > 0)) ? S.ToLower(CultureInfo.InvariantCulture) : "";
 		}
 
 		public static string LowerCase([In] string S, TLocaleOptions LocaleOptions)
@@ -172,7 +172,7 @@ namespace Borland.Vcl.Units
 
 		public static int CompareText([In] string S1, [In] string S2)
 		{
-			return InternalCompareText(S1, S2, CultureInfo.CurrentCulture);
+			return InternalCompareText(S1, S2, CultureInfo.InvariantCulture);
 		}
 
 		public static int CompareText([In] string S1, [In] string S2, TLocaleOptions LocaleOptions)

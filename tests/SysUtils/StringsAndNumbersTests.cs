@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Borland.Vcl;
 using Xunit;
 
@@ -74,6 +76,24 @@ namespace NetCustomUpload.Tests.SysUtils
 			Assert.Equal("a+b-c", SysUtils.StringReplace("a-b-c", "-", "+", 0));
 			Assert.Equal("a+b+c", SysUtils.StringReplace("a-b-c", "-", "+", TReplaceFlags.rfReplaceAll));
 			Assert.Equal("x-x", SysUtils.StringReplace("Ab-aB", "ab", "x", TReplaceFlags.rfReplaceAll | TReplaceFlags.rfIgnoreCase));
+		}
+
+		[Fact]
+		public void PlainCaseRoutinesIgnoreATurkishCulture()
+		{
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+			try
+			{
+				Assert.Equal("FILE", SysUtils.UpperCase("file"));
+				Assert.Equal("file", SysUtils.LowerCase("FILE"));
+				Assert.True(SysUtils.SameText("file", "FILE"));
+				Assert.Equal('I', Borland.Delphi.Units.System.UpCase('i'));
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 	}
 }
