@@ -13,7 +13,7 @@ namespace Borland.Delphi
 		[ComVisible(false), CLSCompliant(false)]
 		public class AliasTypeTag : ClassReference
 		{
-			public static AliasTypeTag zi;
+			public static AliasTypeTag Instance;
 
 			public AliasTypeTag()
 			{
@@ -22,7 +22,7 @@ namespace Borland.Delphi
 
 			static AliasTypeTag()
 			{
-				zi = new AliasTypeTag();
+				Instance = new AliasTypeTag();
 				RuntimeHelpers.RunClassConstructor(typeof(TAliasTypeBase).TypeHandle);
 			}
 		}
@@ -34,7 +34,7 @@ namespace Borland.Delphi
 		[ComVisible(false), CLSCompliant(false)]
 		public class UniqueTypeTag : ClassReference
 		{
-			public static UniqueTypeTag zq;
+			public static UniqueTypeTag Instance;
 
 			public UniqueTypeTag()
 			{
@@ -43,7 +43,7 @@ namespace Borland.Delphi
 
 			static UniqueTypeTag()
 			{
-				zq = new UniqueTypeTag();
+				Instance = new UniqueTypeTag();
 				RuntimeHelpers.RunClassConstructor(typeof(TUniqueTypeModifier).TypeHandle);
 			}
 		}

@@ -25,7 +25,7 @@ namespace Borland.Vcl {
                     base()
             {
                 FInstanceTypeHandle = typeof(EMethodNotFoundError).TypeHandle;
-                FClassParent = MethodPropertyErrorCode.abm;
+                FClassParent = MethodPropertyErrorCode.Instance;
             }
             
             public virtual object CreateInstance()

@@ -25,7 +25,7 @@ namespace Borland.Vcl {
                     base()
             {
                 FInstanceTypeHandle = typeof(EPropWriteOnly).TypeHandle;
-                FClassParent = PropertyErrorCode.abb;
+                FClassParent = PropertyErrorCode.Instance;
             }
             
             public virtual object CreateInstance()

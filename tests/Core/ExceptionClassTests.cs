@@ -28,9 +28,9 @@ namespace NetCustomUpload.Tests.Core
 			ClassReference found = TObjectHelper.ClassType(new EMethodNotFound("x"));
 			Assert.Same(EMethodNotFound.MethodNotFoundClass.Instance, found);
 			Assert.True(TObjectHelper.ClassNameIs(found, "emethodnotfound"));
-			Assert.Same(EFilerError.da.aak, TObjectHelper.ClassParent(found));
-			Assert.True(TObjectHelper.InheritsFrom(found, EStreamError.db.aal));
-			Assert.False(TObjectHelper.InheritsFrom(EStreamError.db.aal, found));
+			Assert.Same(EFilerError.FilerErrorClass.Instance, TObjectHelper.ClassParent(found));
+			Assert.True(TObjectHelper.InheritsFrom(found, EStreamError.StreamErrorClass.Instance));
+			Assert.False(TObjectHelper.InheritsFrom(EStreamError.StreamErrorClass.Instance, found));
 			Assert.Equal("EParserError", EParserError.ClassName(EParserError.EParserErrorMetaclass.Prototype));
 			EExternal.EExternalMetaclass external = EExternalException.EExternalExceptionMetaclass.ClassRef2;
 			Assert.IsType<EExternalException>(external.Create("x"));

@@ -8,14 +8,14 @@ namespace Borland.Vcl {
   [TUnitName("Borland.Vcl.Classes")]
   public class EFileStreamError : EStreamError {
     [ComVisible(false), CLSCompliant(false)]
-    public class FileStreamErrorClass : db
+    public class FileStreamErrorClass : StreamErrorClass
     {
       public static EFileStreamError.FileStreamErrorClass Instance;
 
       public FileStreamErrorClass()
       {
         FInstanceTypeHandle = typeof(EFileStreamError).TypeHandle;
-        FClassParent = db.aal;
+        FClassParent = StreamErrorClass.Instance;
       }
 
       static FileStreamErrorClass()

@@ -8,14 +8,14 @@ namespace Borland.Vcl {
   [TUnitName("Borland.Vcl.Classes")]
   public class EMethodNotFound : EFilerError {
     [ComVisible(false), CLSCompliant(false)]
-    public class MethodNotFoundClass : da
+    public class MethodNotFoundClass : FilerErrorClass
     {
       public static EMethodNotFound.MethodNotFoundClass Instance;
 
       public MethodNotFoundClass()
       {
         FInstanceTypeHandle = typeof(EMethodNotFound).TypeHandle;
-        FClassParent = da.aak;
+        FClassParent = FilerErrorClass.Instance;
       }
 
       static MethodNotFoundClass()

@@ -37,14 +37,14 @@ namespace Borland.Vcl
 	public class EReadError : EFilerError
 	{
 		[ComVisible(false), CLSCompliant(false)]
-		public class dk : EFilerError.da
+		public class ReadErrorClass : EFilerError.FilerErrorClass
 		{
-			public static dk aat = new dk();
+			public static ReadErrorClass Instance = new ReadErrorClass();
 
-			public dk()
+			public ReadErrorClass()
 			{
 				FInstanceTypeHandle = typeof(EReadError).TypeHandle;
-				FClassParent = EFilerError.da.aak;
+				FClassParent = EFilerError.FilerErrorClass.Instance;
 			}
 		}
 
@@ -58,14 +58,14 @@ namespace Borland.Vcl
 	public class EClassNotFound : EFilerError
 	{
 		[ComVisible(false), CLSCompliant(false)]
-		public class fb : EFilerError.da
+		public class ClassNotFoundClass : EFilerError.FilerErrorClass
 		{
-			public static fb ach = new fb();
+			public static ClassNotFoundClass Instance = new ClassNotFoundClass();
 
-			public fb()
+			public ClassNotFoundClass()
 			{
 				FInstanceTypeHandle = typeof(EClassNotFound).TypeHandle;
-				FClassParent = EFilerError.da.aak;
+				FClassParent = EFilerError.FilerErrorClass.Instance;
 			}
 		}
 

@@ -14,7 +14,7 @@ namespace Borland.Vcl
 		[ComVisible(false), CLSCompliant(false)]
 		public class PropertyErrorCode : ClassReference
 		{
-			public static PropertyErrorCode abb;
+			public static PropertyErrorCode Instance;
 
 			public PropertyErrorCode()
 			{
@@ -23,7 +23,7 @@ namespace Borland.Vcl
 
 			static PropertyErrorCode()
 			{
-				abb = new PropertyErrorCode();
+				Instance = new PropertyErrorCode();
 				RuntimeHelpers.RunClassConstructor(typeof(EPropertyError).TypeHandle);
 			}
 		}
@@ -54,17 +54,17 @@ namespace Borland.Vcl
 		[ComVisible(false), CLSCompliant(false)]
 		public class MethodPropertyErrorCode : PropertyErrorCode
 		{
-			public static MethodPropertyErrorCode abm;
+			public static MethodPropertyErrorCode Instance;
 
 			public MethodPropertyErrorCode()
 			{
 				FInstanceTypeHandle = typeof(EMethodPropertyError).TypeHandle;
-				FClassParent = PropertyErrorCode.abb;
+				FClassParent = PropertyErrorCode.Instance;
 			}
 
 			static MethodPropertyErrorCode()
 			{
-				abm = new MethodPropertyErrorCode();
+				Instance = new MethodPropertyErrorCode();
 				RuntimeHelpers.RunClassConstructor(typeof(EMethodPropertyError).TypeHandle);
 			}
 		}

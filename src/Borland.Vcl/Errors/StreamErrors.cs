@@ -12,24 +12,24 @@ namespace Borland.Vcl
 	{
 		// The class reference of EStreamError.
 		[ComVisible(false), CLSCompliant(false)]
-		public class db : ClassReference
+		public class StreamErrorClass : ClassReference
 		{
-			public static db aal;
+			public static StreamErrorClass Instance;
 
-			public db()
+			public StreamErrorClass()
 			{
 				FInstanceTypeHandle = typeof(EStreamError).TypeHandle;
 			}
 
-			static db()
+			static StreamErrorClass()
 			{
-				aal = new db();
+				Instance = new StreamErrorClass();
 				RuntimeHelpers.RunClassConstructor(typeof(EStreamError).TypeHandle);
 			}
 		}
 
 		[TMethod(4u)]
-		public static Exception CreateFmt(db Self, [In] string Msg, [In] params object[] Args)
+		public static Exception CreateFmt(StreamErrorClass Self, [In] string Msg, [In] params object[] Args)
 		{
 			return ExceptionHelper.CreateFmt(Self, Msg, Args);
 		}
@@ -52,19 +52,19 @@ namespace Borland.Vcl
 	{
 		// The class reference of EFilerError.
 		[ComVisible(false), CLSCompliant(false)]
-		public class da : db
+		public class FilerErrorClass : StreamErrorClass
 		{
-			public static da aak;
+			public static FilerErrorClass Instance;
 
-			public da()
+			public FilerErrorClass()
 			{
 				FInstanceTypeHandle = typeof(EFilerError).TypeHandle;
-				FClassParent = db.aal;
+				FClassParent = StreamErrorClass.Instance;
 			}
 
-			static da()
+			static FilerErrorClass()
 			{
-				aak = new da();
+				Instance = new FilerErrorClass();
 				RuntimeHelpers.RunClassConstructor(typeof(EFilerError).TypeHandle);
 			}
 		}

@@ -15,17 +15,17 @@ namespace Borland.Vcl
 		[ComVisible(false), CLSCompliant(false)]
 		public class ConvertErrorCode : PropertyErrorCode
 		{
-			public static ConvertErrorCode aba;
+			public static ConvertErrorCode Instance;
 
 			public ConvertErrorCode()
 			{
 				FInstanceTypeHandle = typeof(EPropertyConvertError).TypeHandle;
-				FClassParent = PropertyErrorCode.abb;
+				FClassParent = PropertyErrorCode.Instance;
 			}
 
 			static ConvertErrorCode()
 			{
-				aba = new ConvertErrorCode();
+				Instance = new ConvertErrorCode();
 				RuntimeHelpers.RunClassConstructor(typeof(EPropertyConvertError).TypeHandle);
 			}
 		}
@@ -50,17 +50,17 @@ namespace Borland.Vcl
 		[ComVisible(false), CLSCompliant(false)]
 		public class EnumErrorCode : PropertyErrorCode
 		{
-			public static EnumErrorCode abi;
+			public static EnumErrorCode Instance;
 
 			public EnumErrorCode()
 			{
 				FInstanceTypeHandle = typeof(EEnumerationError).TypeHandle;
-				FClassParent = PropertyErrorCode.abb;
+				FClassParent = PropertyErrorCode.Instance;
 			}
 
 			static EnumErrorCode()
 			{
-				abi = new EnumErrorCode();
+				Instance = new EnumErrorCode();
 				RuntimeHelpers.RunClassConstructor(typeof(EEnumerationError).TypeHandle);
 			}
 		}
@@ -85,17 +85,17 @@ namespace Borland.Vcl
 		[ComVisible(false), CLSCompliant(false)]
 		public class MethodAccessErrorCode : MethodPropertyErrorCode
 		{
-			public static MethodAccessErrorCode abo;
+			public static MethodAccessErrorCode Instance;
 
 			public MethodAccessErrorCode()
 			{
 				FInstanceTypeHandle = typeof(EMethodPropertyAccessError).TypeHandle;
-				FClassParent = MethodPropertyErrorCode.abm;
+				FClassParent = MethodPropertyErrorCode.Instance;
 			}
 
 			static MethodAccessErrorCode()
 			{
-				abo = new MethodAccessErrorCode();
+				Instance = new MethodAccessErrorCode();
 				RuntimeHelpers.RunClassConstructor(typeof(EMethodPropertyAccessError).TypeHandle);
 			}
 		}
@@ -120,17 +120,17 @@ namespace Borland.Vcl
 		[ComVisible(false), CLSCompliant(false)]
 		public class MethodDelegateErrorCode : MethodPropertyErrorCode
 		{
-			public static MethodDelegateErrorCode abn;
+			public static MethodDelegateErrorCode Instance;
 
 			public MethodDelegateErrorCode()
 			{
 				FInstanceTypeHandle = typeof(EMethodPropertyDelegateError).TypeHandle;
-				FClassParent = MethodPropertyErrorCode.abm;
+				FClassParent = MethodPropertyErrorCode.Instance;
 			}
 
 			static MethodDelegateErrorCode()
 			{
-				abn = new MethodDelegateErrorCode();
+				Instance = new MethodDelegateErrorCode();
 				RuntimeHelpers.RunClassConstructor(typeof(EMethodPropertyDelegateError).TypeHandle);
 			}
 		}

@@ -111,7 +111,7 @@ public sealed partial class Classes {
     }
 
     internal static void ClassNotFound([In] string ClassName) {
-        throw EStreamError.CreateFmt(EClassNotFound.fb.ach, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SClassNotFound"), new object[] { ClassName });
+        throw EStreamError.CreateFmt(EClassNotFound.ClassNotFoundClass.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SClassNotFound"), new object[] { ClassName });
     }
 
     [return: TAliasType(typeof(Borland.Delphi.ClassReference))]
@@ -930,7 +930,7 @@ public sealed partial class Classes {
     }
 
     internal static void PropertyNotFound([In] string Name) {
-        throw EStreamError.CreateFmt(EReadError.dk.aat, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new object[] { Name });
+        throw EStreamError.CreateFmt(EReadError.ReadErrorClass.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new object[] { Name });
     }
 
     internal static void RemoveGlobalFixup(o Fixup) {
@@ -1445,7 +1445,7 @@ public sealed partial class Classes {
             args[1] = TypInfo.DotSep;
             args[2] = state.PropName;
             args[3] = typeText;
-            throw EStreamError.CreateFmt(EReadError.dk.aat, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SPropertyException"), args);
+            throw EStreamError.CreateFmt(EReadError.ReadErrorClass.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SPropertyException"), args);
         }
     }
 

@@ -166,7 +166,7 @@ namespace Borland.Vcl.Units
         /// </param>
         internal static void PropertyNotFound([In()] System.String AName)
         {
-            throw EPropertyError.CreateFmt(EPropertyError.PropertyErrorCode.abb, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new System.Object[] { AName });
+            throw EPropertyError.CreateFmt(EPropertyError.PropertyErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new System.Object[] { AName });
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace Borland.Vcl.Units
         /// </param>
         internal static void PropertyNotRightType([In()] System.String AName)
         {
-            throw EPropertyError.CreateFmt(EPropertyConvertError.ConvertErrorCode.aba, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { AName });
+            throw EPropertyError.CreateFmt(EPropertyConvertError.ConvertErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { AName });
         }
 
         /// <summary>
@@ -190,11 +190,11 @@ namespace Borland.Vcl.Units
         {
             if (Borland.Delphi.Units.System.CompareStrings(AElement, "") != 0)
             {
-                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { AElement });
+                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { AElement });
             }
             else
             {
-                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { "(None)" });
+                throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumName"), new System.Object[] { "(None)" });
             }
         }
 
@@ -206,7 +206,7 @@ namespace Borland.Vcl.Units
         /// </param>
         internal static void EnumerationNotFound([In()] System.Int32 AElement)
         {
-            throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.abi, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumValue"), new System.Object[] { AElement });
+            throw EPropertyError.CreateFmt(EEnumerationError.EnumErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownEnumValue"), new System.Object[] { AElement });
         }
 
         /// <summary>
@@ -1315,7 +1315,7 @@ namespace Borland.Vcl.Units
         {
             System.Type Result = default(System.Type);
             if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.GetClassReference(ATypeInfo),
-        Borland.Delphi.TUniqueTypeModifier.UniqueTypeTag.zq))
+        Borland.Delphi.TUniqueTypeModifier.UniqueTypeTag.Instance))
             {
                 try
                 {
@@ -1331,7 +1331,7 @@ namespace Borland.Vcl.Units
                 return Result;
             }
             else if (Borland.Delphi.TObjectHelper.InheritsFrom(Borland.Delphi.Units.System.GetClassReference(ATypeInfo),
-        Borland.Delphi.TAliasTypeBase.AliasTypeTag.zi))
+        Borland.Delphi.TAliasTypeBase.AliasTypeTag.Instance))
             {
                 try
                 {
@@ -3689,7 +3689,7 @@ namespace Borland.Vcl.Units
             {
                 if (!((APropInfo is System.Reflection.EventInfo)))
                 {
-                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.abm, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
+                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
                 }
                 MethodInf = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassReference(AInstance)).GetMethod("get_" + APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
                 if (MethodInf == null)
@@ -3701,7 +3701,7 @@ namespace Borland.Vcl.Units
                     }
                     else
                     {
-                        throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.abo, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
+                        throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
                     }
                 }
                 else
@@ -3732,7 +3732,7 @@ namespace Borland.Vcl.Units
             {
                 if (!((APropInfo is System.Reflection.EventInfo)))
                 {
-                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.abm, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
+                    throw EPropertyError.CreateFmt(EMethodPropertyError.MethodPropertyErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidPropertyType"), new System.Object[] { APropInfo.Name });
                 }
                 if (Value.IsEmpty())
                 {
@@ -3743,7 +3743,7 @@ namespace Borland.Vcl.Units
                     NewDelegate = System.Delegate.CreateDelegate((APropInfo as System.Reflection.EventInfo).EventHandlerType, Value.Data, Value.Code.Name);
                     if (NewDelegate == null)
                     {
-                        throw EPropertyError.CreateFmt(EMethodPropertyDelegateError.MethodDelegateErrorCode.abn, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyDelegate"), new System.Object[] { APropInfo.Name });
+                        throw EPropertyError.CreateFmt(EMethodPropertyDelegateError.MethodDelegateErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyDelegate"), new System.Object[] { APropInfo.Name });
                     }
                 }
                 MethodEvent = Borland.Delphi.TObjectHelper.ClassInfo(Borland.Delphi.Units.System.GetClassReference(AInstance)).GetEvent(APropInfo.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.InvokeMethod | System.Reflection.BindingFlags.Instance);
@@ -3753,7 +3753,7 @@ namespace Borland.Vcl.Units
                 }
                 else
                 {
-                    throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.abo, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
+                    throw EPropertyError.CreateFmt(EMethodPropertyAccessError.MethodAccessErrorCode.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SInvalidMethodPropertyAccessor"), new System.Object[] { APropInfo.Name });
                 }
             }
         }
