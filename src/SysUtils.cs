@@ -57,7 +57,7 @@ namespace Borland.Vcl.Units
                 else
                 {
                     UseExponent = false;
-                    Decimals = (int)(Precision - Borland.Delphi.Units.System.ajr(Magnitude) - 1L);
+                    Decimals = (int)(Precision - Borland.Delphi.Units.System.Trunc(Magnitude) - 1L);
                     if (Format == TFloatFormat.ffGeneral)
                     {
                         Pattern = Borland.Delphi.Units.System.StringOfChar('#', Decimals);

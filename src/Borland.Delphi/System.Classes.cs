@@ -67,7 +67,7 @@ namespace Borland.Delphi.Units
 		}
 
 		// A set held in an integer of Size bytes (sets of up to 32 elements): its bits, masked to Size.
-		public static uint alo(uint Value, int Size, int Low, int ElementSize, int Offset)
+		public static uint SmallSet(uint Value, int Size, int Low, int ElementSize, int Offset)
 		{
 			return Size >= 4 ? Value : Value & (uint)((1L << (Size * 8)) - 1);
 		}

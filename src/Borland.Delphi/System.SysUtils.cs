@@ -57,7 +57,7 @@ namespace Borland.Delphi.Units
 		}
 
 		// Trunc: the integral part.
-		public static long ajr(double X)
+		public static long Trunc(double X)
 		{
 			return (long)Math.Truncate(X);
 		}
@@ -74,7 +74,7 @@ namespace Borland.Delphi.Units
 		}
 
 		// Copy of the bytes of an AnsiString.
-		public static byte[] amw(byte[] S, int Index, int Count)
+		public static byte[] Copy(byte[] S, int Index, int Count)
 		{
 			int L = S == null ? 0 : S.Length;
 			if (Index < 1)
@@ -125,7 +125,7 @@ namespace Borland.Delphi.Units
 		}
 
 		// Include: adds the element to the set.
-		public static void alx(ref byte[] ASet, byte AElement, int Size)
+		public static void Include(ref byte[] ASet, byte AElement, int Size)
 		{
 			if (ASet == null)
 				ASet = new byte[Size];
@@ -176,7 +176,7 @@ namespace Borland.Delphi.Units
 		// Val for the integer types: reads S (blanks first, a sign, decimal digits or hex
 		// after $, 0x or x) and gives in Code the 1-based position of the first character
 		// that does not fit, or 0 when all of S is the number.
-		static ulong ValUInt64(string S, ref int Code, bool Signed, ulong Max, out bool Negative)
+		static ulong ValNumber(string S, ref int Code, bool Signed, ulong Max, out bool Negative)
 		{
 			int L = S == null ? 0 : S.Length, I = 0;
 			ulong Result = 0;
@@ -217,33 +217,33 @@ namespace Borland.Delphi.Units
 		}
 
 		// Val for Integer.
-		public static int ajy(string S, ref int Code)
+		public static int ValInteger(string S, ref int Code)
 		{
 			bool Negative;
-			ulong R = ValUInt64(S, ref Code, true, int.MaxValue, out Negative);
+			ulong R = ValNumber(S, ref Code, true, int.MaxValue, out Negative);
 			return Negative ? (int)-(long)R : (int)R;
 		}
 
 		// Val for Cardinal.
-		public static uint ajz(string S, ref int Code)
+		public static uint ValCardinal(string S, ref int Code)
 		{
 			bool Negative;
-			return (uint)ValUInt64(S, ref Code, false, uint.MaxValue, out Negative);
+			return (uint)ValNumber(S, ref Code, false, uint.MaxValue, out Negative);
 		}
 
 		// Val for Int64.
-		public static long aka(string S, ref int Code)
+		public static long ValInt64(string S, ref int Code)
 		{
 			bool Negative;
-			ulong R = ValUInt64(S, ref Code, true, long.MaxValue, out Negative);
+			ulong R = ValNumber(S, ref Code, true, long.MaxValue, out Negative);
 			return Negative ? (long)(0UL - R) : (long)R;
 		}
 
 		// Val for UInt64.
-		public static ulong akb(string S, ref int Code)
+		public static ulong ValUInt64(string S, ref int Code)
 		{
 			bool Negative;
-			return ValUInt64(S, ref Code, false, ulong.MaxValue, out Negative);
+			return ValNumber(S, ref Code, false, ulong.MaxValue, out Negative);
 		}
 	}
 }

@@ -7,7 +7,7 @@ namespace Borland.Delphi.Units
 	public sealed partial class System
 	{
 		// Assigns the ShortString data Source (length byte, then characters) to Dest.
-		public static void amp(ref byte[] Dest, byte[] Source)
+		public static void AssignShortString(ref byte[] Dest, byte[] Source)
 		{
 			int Length = Source == null ? 0 : Source[0];
 			if (Dest == null || Dest.Length < Length + 1)
@@ -19,7 +19,7 @@ namespace Borland.Delphi.Units
 		}
 
 		// Stores S into the ShortString data Dest as at most MaxLength ANSI characters.
-		public static void aog(ref byte[] Dest, int MaxLength, string S)
+		public static void StringToShortString(ref byte[] Dest, int MaxLength, string S)
 		{
 			byte[] Chars = AnsiEncoding.GetBytes(S ?? "");
 			int Length = Math.Min(Chars.Length, MaxLength);
@@ -30,7 +30,7 @@ namespace Borland.Delphi.Units
 		}
 
 		// The string that the ShortString data S holds.
-		public static string anm(byte[] S)
+		public static string ShortStringToString(byte[] S)
 		{
 			return S == null ? "" : AnsiEncoding.GetString(S, 1, S[0]);
 		}

@@ -64,8 +64,8 @@ namespace Borland.Delphi
 	public partial struct ShortString
 	{
 		public byte[] Data;
-		public static implicit operator ShortString(string A) { ShortString R; R.Data = null; Units.System.aog(ref R.Data, 255, A); return R; }
-		public static implicit operator string(ShortString A) { return Units.System.anm(A.Data); }
+		public static implicit operator ShortString(string A) { ShortString R; R.Data = null; Units.System.StringToShortString(ref R.Data, 255, A); return R; }
+		public static implicit operator string(ShortString A) { return Units.System.ShortStringToString(A.Data); }
 		public override string ToString() { return this; }
 	}
 

@@ -237,7 +237,7 @@ namespace Borland.Vcl.Units {
         {
           for (N = G.AnsiCPInfo.LeadByte[I]; N <= G.AnsiCPInfo.LeadByte[I + 1]; N++)
           {
-            Borland.Delphi.Units.System.alx(ref LeadBytes, (byte) N, 32);
+            Borland.Delphi.Units.System.Include(ref LeadBytes, (byte) N, 32);
           }
         }
       }

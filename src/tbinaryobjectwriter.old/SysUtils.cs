@@ -436,7 +436,7 @@ namespace Borland.Vcl.Units
                     TMbcsByteType b = ByteType(S, Result);
                     if ((b != TMbcsByteType.mbTrailByte) &&
                         (Windows.CompareStringA(1024u, 0u,
-                            Borland.Delphi.Units.System.BytesToString(Borland.Delphi.Units.System.amw(S.Data, Result, (int)Substr_Len)),
+                            Borland.Delphi.Units.System.BytesToString(Borland.Delphi.Units.System.Copy(S.Data, Result, (int)Substr_Len)),
                             (int)Substr_Len,
                             Borland.Delphi.Units.System.BytesToString(Substr.Data),
                             (int)Substr_Len) == 2))
@@ -821,7 +821,7 @@ namespace Borland.Vcl.Units
             int Result = default(int);
             {
                 int _Code = 0;
-                Result = Borland.Delphi.Units.System.ajy(S, ref _Code);
+                Result = Borland.Delphi.Units.System.ValInteger(S, ref _Code);
                 if (_Code != 0) {
                     ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
@@ -841,7 +841,7 @@ namespace Borland.Vcl.Units
         {
             bool Result;
             int _Code = 0;
-            Value = Borland.Delphi.Units.System.ajy(S, ref _Code);
+            Value = Borland.Delphi.Units.System.ValInteger(S, ref _Code);
             Result = (_Code == 0);
             return Result;
         }
@@ -855,7 +855,7 @@ namespace Borland.Vcl.Units
             uint Result = default(uint);
             {
                 int _Code = 0;
-                Result = Borland.Delphi.Units.System.ajz(S, ref _Code);
+                Result = Borland.Delphi.Units.System.ValCardinal(S, ref _Code);
                 if (_Code != 0) {
                     ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
@@ -875,7 +875,7 @@ namespace Borland.Vcl.Units
         {
             bool Result;
             int _Code = 0;
-            Value = Borland.Delphi.Units.System.ajz(S, ref _Code);
+            Value = Borland.Delphi.Units.System.ValCardinal(S, ref _Code);
             Result = (_Code == 0);
             return Result;
         }
@@ -889,7 +889,7 @@ namespace Borland.Vcl.Units
             long Result = default(long);
             {
                 int _Code = 0;
-                Result = Borland.Delphi.Units.System.aka(S, ref _Code);
+                Result = Borland.Delphi.Units.System.ValInt64(S, ref _Code);
                 if (_Code != 0) {
                     ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
@@ -909,7 +909,7 @@ namespace Borland.Vcl.Units
         {
             bool Result;
             int _Code = 0;
-            Value = Borland.Delphi.Units.System.aka(S, ref _Code);
+            Value = Borland.Delphi.Units.System.ValInt64(S, ref _Code);
             Result = (_Code == 0);
             return Result;
         }
@@ -923,7 +923,7 @@ namespace Borland.Vcl.Units
             ulong Result = default(ulong);
             {
                 int _Code = 0;
-                Result = Borland.Delphi.Units.System.akb(S, ref _Code);
+                Result = Borland.Delphi.Units.System.ValUInt64(S, ref _Code);
                 if (_Code != 0) {
                     ConvertErrorFmt(Borland.Delphi.Units.System.LoadResString(typeof(SysConst), "Borland.Vcl.SysConst:SInvalidInteger"), S);
                 }
@@ -943,7 +943,7 @@ namespace Borland.Vcl.Units
         {
             bool Result;
             int _Code = 0;
-            Value = Borland.Delphi.Units.System.akb(S, ref _Code);
+            Value = Borland.Delphi.Units.System.ValUInt64(S, ref _Code);
             Result = (_Code == 0);
             return Result;
         }

@@ -1756,7 +1756,7 @@ public sealed partial class Classes {
             binary.Position = 4;
             binary.Read(ref nameLength, 1);
             if ((nameLength & 240) == 240) {
-                if (((byte)Borland.Delphi.Units.System.alo((uint)(nameLength & 15), 1, 0, 1, 0) & 2) != 0) {
+                if (((byte)Borland.Delphi.Units.System.SmallSet((uint)(nameLength & 15), 1, 0, 1, 0) & 2) != 0) {
                     binary.Read(ref nameLength, 1);
                     switch ((TValueType)nameLength) {
                         case TValueType.vaInt8:

@@ -2949,7 +2949,7 @@ namespace Borland.Vcl.Units
             {
                 case TTypeKind.tkString:
                     {
-                        Result = Borland.Delphi.Units.System.anm(Borland.Vcl.Units.TypInfo.GetShortStrProp(AInstance, APropInfo).Data);
+                        Result = Borland.Delphi.Units.System.ShortStringToString(Borland.Vcl.Units.TypInfo.GetShortStrProp(AInstance, APropInfo).Data);
                     }
                     break;
                 case TTypeKind.tkLString:
@@ -2987,7 +2987,7 @@ namespace Borland.Vcl.Units
                 case TTypeKind.tkString:
                     {
                         System.Byte[] Buffer = new System.Byte[256];
-                        Borland.Delphi.Units.System.aog(ref Buffer, 255, Value);
+                        Borland.Delphi.Units.System.StringToShortString(ref Buffer, 255, Value);
                         Borland.Delphi.ShortString ShortValue = default(Borland.Delphi.ShortString);
                         ShortValue.Data = Buffer;
                         Borland.Vcl.Units.TypInfo.SetShortStrProp(AInstance, APropInfo, ShortValue);
@@ -3118,13 +3118,13 @@ namespace Borland.Vcl.Units
             {
                 if (TPropInfoHelper.TypeInfo(APropInfo).Equals(typeof(Borland.Delphi.ShortString)))
                 {
-                    Borland.Delphi.Units.System.amp(ref Result.Data, ((Borland.Delphi.ShortString)O).Data);
+                    Borland.Delphi.Units.System.AssignShortString(ref Result.Data, ((Borland.Delphi.ShortString)O).Data);
                 }
                 else
                 {
                     System.Byte[] Buffer = new System.Byte[256];
-                    Borland.Delphi.Units.System.aog(ref Buffer, 255, O.ToString());
-                    Borland.Delphi.Units.System.amp(ref Result.Data, Buffer);
+                    Borland.Delphi.Units.System.StringToShortString(ref Buffer, 255, O.ToString());
+                    Borland.Delphi.Units.System.AssignShortString(ref Result.Data, Buffer);
                 }
             }
             else
