@@ -1,6 +1,6 @@
 // The parts of the Classes unit class that its file lacks: the records of its streaming
 // and fix-up routines, the class registry (h), the integer-constant entries (u), the
-// pending property fix-ups (o), and the detection of a stream's format.
+// pending property fix-ups (TPropFixup), and the detection of a stream's format.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -129,7 +129,7 @@ namespace Borland.Vcl.Units
 
 		// A component reference that waits for its component: the property of FInstance,
 		// in root FInstanceRoot, is to hold FName of the root named FRootName.
-		internal class o
+		internal class TPropFixup
 		{
 			public MarshalByRefObject FInstance;
 			public Component FInstanceRoot;
@@ -137,7 +137,7 @@ namespace Borland.Vcl.Units
 			public string FRootName;
 			public string FName;
 
-			public o(MarshalByRefObject AInstance, Component AInstanceRoot, MemberInfo APropInfo, string ARootName, string AName)
+			public TPropFixup(MarshalByRefObject AInstance, Component AInstanceRoot, MemberInfo APropInfo, string ARootName, string AName)
 			{
 				FInstance = AInstance;
 				FInstanceRoot = AInstanceRoot;

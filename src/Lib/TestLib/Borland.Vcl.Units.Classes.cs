@@ -755,7 +755,7 @@ public sealed partial class Classes {
 
     public static void GlobalFixupReferences() {
         DependencyLists lists = default;
-        o fixup;
+        TPropFixup fixup;
         int i, count;
         TList fixups;
         System.ComponentModel.Component root;
@@ -772,7 +772,7 @@ public sealed partial class Classes {
                         try {
                             i = 0;
                             while (i < fixups.Count) {
-                                fixup = fixups[i] as o;
+                                fixup = fixups[i] as TPropFixup;
                                 root = FindGlobalComponent(fixup.FRootName);
                                 if (!(root is null) || TypInfo.GetObjectProp(fixup.FInstance, fixup.FPropInfo, null) != null) {
                                     if (!(root is null)) {
@@ -826,13 +826,13 @@ public sealed partial class Classes {
     }
 
     public static void GetFixupReferenceNames(System.ComponentModel.Component Root, TStrings Names) {
-        o fixup;
+        TPropFixup fixup;
         int i, count;
         TList fixups = GlobalFixupList.LockList();
         try {
             count = fixups.Count;
             for (i = 0; i < count; i++) {
-                fixup = fixups[i] as o;
+                fixup = fixups[i] as TPropFixup;
                 if (Root is null || object.Equals(fixup.FInstanceRoot, Root)) {
                     if (!NameInStrings(Names, fixup.FRootName)) {
                         Names.Add(fixup.FRootName);
@@ -845,13 +845,13 @@ public sealed partial class Classes {
     }
 
     public static void RedirectFixupReferences(System.ComponentModel.Component Root, [In] string OldRootName, [In] string NewRootName) {
-        o fixup;
+        TPropFixup fixup;
         int i, count;
         TList fixups = GlobalFixupList.LockList();
         try {
             count = fixups.Count;
             for (i = 0; i < count; i++) {
-                fixup = fixups[i] as o;
+                fixup = fixups[i] as TPropFixup;
                 if (Root is null || object.Equals(fixup.FInstanceRoot, Root)) {
                     if (SysUtils.SameText(OldRootName, fixup.FRootName, TLocaleOptions.loInvariantLocale)) {
                         fixup.FRootName = NewRootName;
@@ -867,11 +867,11 @@ public sealed partial class Classes {
     public static void RemoveFixupReferences(System.ComponentModel.Component Root, [In] string RootName) {
         if (!(GlobalFixupList is null)) {
             int i;
-            o fixup;
+            TPropFixup fixup;
             TList fixups = GlobalFixupList.LockList();
             try {
                 for (i = fixups.Count - 1; i >= 0; i--) {
-                    fixup = fixups[i] as o;
+                    fixup = fixups[i] as TPropFixup;
                     if (Root is null || object.Equals(fixup.FInstanceRoot, Root)) {
                         if (Borland.Delphi.Units.System.CompareStrings(RootName, "") == 0 || SysUtils.SameText(RootName, fixup.FRootName, TLocaleOptions.loInvariantLocale)) {
                             fixups.Delete(i);
@@ -888,11 +888,11 @@ public sealed partial class Classes {
     public static void RemoveFixups(System.MarshalByRefObject Instance) {
         if (!(GlobalFixupList is null)) {
             int i;
-            o fixup;
+            TPropFixup fixup;
             TList fixups = GlobalFixupList.LockList();
             try {
                 for (i = fixups.Count - 1; i >= 0; i--) {
-                    fixup = fixups[i] as o;
+                    fixup = fixups[i] as TPropFixup;
                     if (object.Equals(fixup.FInstance, Instance)) {
                         fixups.Delete(i);
                         fixup.Free();
@@ -905,13 +905,13 @@ public sealed partial class Classes {
     }
 
     public static void GetFixupInstanceNames(System.ComponentModel.Component Root, [In] string ReferenceRootName, TStrings Names) {
-        o fixup;
+        TPropFixup fixup;
         int i, count;
         TList fixups = GlobalFixupList.LockList();
         try {
             count = fixups.Count;
             for (i = 0; i < count; i++) {
-                fixup = fixups[i] as o;
+                fixup = fixups[i] as TPropFixup;
                 if (object.Equals(fixup.FInstanceRoot, Root) && SysUtils.SameText(ReferenceRootName, fixup.FRootName, TLocaleOptions.loInvariantLocale) && !NameInStrings(Names, fixup.FName)) {
                     Names.Add(fixup.FName);
                 }
@@ -933,13 +933,13 @@ public sealed partial class Classes {
         throw EStreamError.CreateFmt(EReadError.ReadErrorClass.Instance, Borland.Delphi.Units.System.LoadResString(typeof(RTLConsts), "Borland.Vcl.RTLConsts:SUnknownProperty"), new object[] { Name });
     }
 
-    internal static void RemoveGlobalFixup(o Fixup) {
+    internal static void RemoveGlobalFixup(TPropFixup Fixup) {
         int i;
-        o fixup;
+        TPropFixup fixup;
         TList fixups = GlobalFixupList.LockList();
         try {
             for (i = fixups.Count - 1; i >= 0; i--) {
-                fixup = fixups[i] as o;
+                fixup = fixups[i] as TPropFixup;
                 if (object.Equals(fixup.FInstance, Fixup.FInstance) && object.Equals(fixup.FPropInfo, Fixup.FPropInfo)) {
                     fixup.Free();
                     fixups.Delete(i);
