@@ -59,7 +59,7 @@ public sealed partial class Classes {
 
     internal static TThreadList IntConstList;
 
-    internal static h RegGroups;
+    internal static TRegGroups RegGroups;
 
     internal static TList FindGlobalComponentProcs;
 
@@ -269,17 +269,17 @@ public sealed partial class Classes {
         if (IntConstList is null) {
             IntConstList = new TThreadList();
         }
-        IntConstList.Add(new u(AIntegerType, AIdentToInt, AIntToIdent));
+        IntConstList.Add(new TIntConst(AIntegerType, AIdentToInt, AIntToIdent));
     }
 
     public static void UnregisterIntegerConsts(System.Type AIntegerType, TIdentToInt AIdentToInt, TIntToIdent AIntToIdent) {
         if (!(IntConstList is null)) {
             int i;
-            u entry;
+            TIntConst entry;
             TList list = IntConstList.LockList();
             try {
                 for (i = list.Count - 1; i >= 0; i--) {
-                    entry = list[i] as u;
+                    entry = list[i] as TIntConst;
                     if (AIntegerType.Equals(entry.IntegerType) && ((object)AIdentToInt).Equals((object)entry.IdentToInt) && ((object)AIntToIdent).Equals((object)entry.IntToIdent)) {
                         list.Delete(i);
                     }
@@ -292,14 +292,14 @@ public sealed partial class Classes {
 
     public static TIntToIdent FindIntToIdent(System.Type AIntegerType) {
         int i;
-        u entry;
+        TIntConst entry;
         TList list;
         TIntToIdent result = null;
         if (!(IntConstList is null)) {
             list = IntConstList.LockList();
             try {
                 for (i = list.Count - 1; i >= 0; i--) {
-                    entry = list[i] as u;
+                    entry = list[i] as TIntConst;
                     if (AIntegerType.Equals(entry.IntegerType)) {
                         result = entry.IntToIdent;
                         break;
@@ -314,14 +314,14 @@ public sealed partial class Classes {
 
     public static TIdentToInt FindIdentToInt(System.Type AIntegerType) {
         int i;
-        u entry;
+        TIntConst entry;
         TList list;
         TIdentToInt result = null;
         if (!(IntConstList is null)) {
             list = IntConstList.LockList();
             try {
                 for (i = list.Count - 1; i >= 0; i--) {
-                    entry = list[i] as u;
+                    entry = list[i] as TIntConst;
                     if (AIntegerType.Equals(entry.IntegerType)) {
                         result = entry.IdentToInt;
                         break;
@@ -1972,7 +1972,7 @@ public sealed partial class Classes {
     public static void InitializeClassState() {
         InitThreadSynchronization();
         GlobalNameSpace = new System.Threading.ReaderWriterLock();
-        RegGroups = new h();
+        RegGroups = new TRegGroups();
         GlobalFixupList = new TThreadList();
         Borland.Delphi.Units.System.VCLFreeNotify = new Borland.Delphi.TVCLFreeNotify(HandleBeforeDestruction);
         Borland.Delphi.Units.System.VCLGetClassName = new Borland.Delphi.TVCLGetClassName(HandleGetClassName);

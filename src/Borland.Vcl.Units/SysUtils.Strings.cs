@@ -1061,7 +1061,7 @@ namespace Borland.Vcl.Units
         public const string DefaultTrueBoolStr = "True";
         public const string DefaultFalseBoolStr = "False";
 
-        public const mt SwitchChars = (mt)'\xa0';
+        public const TSwitchCharSet SwitchChars = (TSwitchCharSet)'\xa0';
         public const byte MaxEraCount = 7;
 
         #region constant UnixDateDelta

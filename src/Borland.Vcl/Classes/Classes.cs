@@ -1,6 +1,6 @@
 // The parts of the Classes unit class that its file lacks: the records of its streaming
-// and fix-up routines, the class registry (h), the integer-constant entries (u), the
-// pending property fix-ups (TPropFixup), and the detection of a stream's format.
+// and fix-up routines, the class registry (TRegGroups), the integer-constant entries
+// (TIntConst), the pending property fix-ups (TPropFixup), and the detection of a stream's format.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -108,13 +108,13 @@ namespace Borland.Vcl.Units
 		}
 
 		// The identifier and integer conversions registered for an integer type.
-		internal class u
+		internal class TIntConst
 		{
 			public Type IntegerType;
 			public TIdentToInt IdentToInt;
 			public TIntToIdent IntToIdent;
 
-			public u(Type AIntegerType, TIdentToInt AIdentToInt, TIntToIdent AIntToIdent)
+			public TIntConst(Type AIntegerType, TIdentToInt AIdentToInt, TIntToIdent AIntToIdent)
 			{
 				IntegerType = AIntegerType;
 				IdentToInt = AIdentToInt;
@@ -159,7 +159,7 @@ namespace Borland.Vcl.Units
 
 		// The registered classes in groups: each group holds the classes of its group class and
 		// its descendants; a group is active or not, and only active groups are searched.
-		internal class h
+		internal class TRegGroups
 		{
 			internal class Group
 			{
@@ -181,7 +181,7 @@ namespace Borland.Vcl.Units
 			internal readonly List<Group> FGroups = new List<Group>();
 			internal ClassReference FActiveClass;
 
-			public h()
+			public TRegGroups()
 			{
 				Group root = new Group();
 				root.GroupClass = Borland.Delphi.Units.System.GetClassReference(typeof(MarshalByRefObject));

@@ -72,7 +72,7 @@ namespace Borland.Vcl
 
 	// A set of the characters '(' .. '/' (bit 0 is '('): SwitchChars holds '-' and '/'.
 	[Flags]
-	public enum mt : byte
+	public enum TSwitchCharSet : byte
 	{
 	}
 }
