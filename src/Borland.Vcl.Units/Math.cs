@@ -41,7 +41,7 @@ namespace Borland.Vcl.Units
 
 		public const double SingleResolution = 0.0001;
 
-		internal static readonly double AbsoluteResolution = ((double)1E-15);
+		internal static readonly double AbsoluteResolution = 1E-15;
 
 		internal static readonly double RelativeResolution = DoubleResolution;
 
@@ -239,10 +239,10 @@ Borland.Vcl.Units.Math.InitializeConstants();
 		internal static void PolyX([In] double[] A, [Borland.Delphi.Extended] double X, ref PolyValues Poly)
 		{
 			int I;
-			double LNeg = (double)0.0;
-			double LPos = (double)0.0;
-			double DNeg = (double)0.0;
-			double DPos = (double)0.0;
+			double LNeg = 0.0;
+			double LPos = 0.0;
+			double DNeg = 0.0;
+			double DPos = 0.0;
 			I = (((null==A)?(0):A.Length))-1;
 			if (I>=0)
 			{
@@ -520,7 +520,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			double Result;
 			if (IsZero(CheckFinite((float)X), 0.0f))
 			{
-				Result = ((double)1.5707963267948966);
+				Result = 1.5707963267948966;
 			}
 			else
 			{
@@ -593,7 +593,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			{
 				if (SameValue(CheckFinite((float)X), 1.0f, 0.0f))
 				{
-					Result = (double)0.0;
+					Result = 0.0;
 				}
 				else
 				{
@@ -1051,12 +1051,12 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			if (Num == 1)
 			{
 				Mean = Data[0];
-				StdDev = (double)0.0;
+				StdDev = 0.0;
 			}
 			else
 			{
 				Mean = CheckFinite(Math.Sum(Data) / Num);
-				Accum = (double)0.0;
+				Accum = 0.0;
 				for (I = 0; I <= (((null==Data)?(0):Data.Length))-1; ++I)
 				{
 					Accum = CheckFinite(Accum + (Mean - Data[I])*(Mean - Data[I]));
@@ -1075,11 +1075,11 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			double Num;
 			double Temp;
 			double M1Squared;
-			Num = CheckFinite(((double)1.0)/((((null==Data)?(0):Data.Length))-1-0+1));
-			S1 = (double)0.0;
-			S2 = (double)0.0;
-			S3 = (double)0.0;
-			S4 = (double)0.0;
+			Num = CheckFinite(1.0/((((null==Data)?(0):Data.Length))-1-0+1));
+			S1 = 0.0;
+			S2 = 0.0;
+			S3 = 0.0;
+			S4 = 0.0;
 			for (I = 0; I <= (((null==Data)?(0):Data.Length))-1; ++I)
 			{
 				S1 = CheckFinite(S1 + Data[I]);
@@ -1161,7 +1161,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 		{
 			int I;
 			double Result;
-			Result = (double)0.0;
+			Result = 0.0;
 			for (I = 0; I <= (((null==Data)?(0):Data.Length))-1; ++I)
 			{
 				Result = CheckFinite(Result + Data[I]);
@@ -1174,7 +1174,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 		{
 			int I;
 			double Result;
-			Result = (double)0.0;
+			Result = 0.0;
 			for (I = 0; I <= (((null==Data)?(0):Data.Length))-1; ++I)
 			{
 				Result = CheckFinite(Result + Data[I]*Data[I]);
@@ -1185,8 +1185,8 @@ Borland.Vcl.Units.Math.InitializeConstants();
 		public static void SumsAndSquares([In] double[] Data, [Borland.Delphi.Extended] ref double Sum, [Borland.Delphi.Extended] ref double SumOfSquares)
 		{
 			int I;
-			Sum = (double)0.0;
-			SumOfSquares = (double)0.0;
+			Sum = 0.0;
+			SumOfSquares = 0.0;
 			for (I = 0; I <= (((null==Data)?(0):Data.Length))-1; ++I)
 			{
 				Sum = CheckFinite(Sum + Data[I]);
@@ -1215,7 +1215,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 		[return: Borland.Delphi.Extended]
 		public static double DoubleDecliningBalance([In, Borland.Delphi.Extended] double Cost, [In, Borland.Delphi.Extended] double Salvage, int Life, int Period)
 		{
-			double Result = (double)0.0;
+			double Result = 0.0;
 			if (Period >= 1 && Life >= Period && Life >= 1 && !(Cost <= Salvage))
 			{
 				if (Life <= 2)
@@ -1226,7 +1226,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 					}
 					else
 					{
-						Result = (double)0.0;
+						Result = 0.0;
 					}
 				}
 				else
@@ -1240,7 +1240,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 					}
 					if (Result < 0)
 					{
-						Result = (double)0.0;
+						Result = 0.0;
 					}
 				}
 			}
@@ -1260,7 +1260,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 		[return: Borland.Delphi.Extended]
 		public static double SYDDepreciation([In, Borland.Delphi.Extended] double Cost, [In, Borland.Delphi.Extended] double Salvage, int Life, int Period)
 		{
-			double Result = (double)0.0;
+			double Result = 0.0;
 			if (Period >= 1 && Life >= Period && !(Cost <= Salvage))
 			{
 				double Temp = 2 * (Life - Period + 1);
@@ -1275,21 +1275,21 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			double LNonNeg;
 			int I;
 			int LFirstNonZero = ((null==CashFlows)?(0):CashFlows.Length)-1;
-			while (LFirstNonZero >= 0 && CashFlows[LFirstNonZero] >= (double)0.0)
+			while (LFirstNonZero >= 0 && CashFlows[LFirstNonZero] >= 0.0)
 			{
 				--LFirstNonZero;
 			}
 			++LFirstNonZero;
 			if (LFirstNonZero > 0)
 			{
-				LNonNeg = (double)0.0;
+				LNonNeg = 0.0;
 				I = 0;
 				if(I<LFirstNonZero)
 				{
 				do
 				{
 					LNonNeg = CheckFinite(LNonNeg + CashFlows[I]);
-					if (LNonNeg >= (double)0.0)
+					if (LNonNeg >= 0.0)
 					{
 						LFirstNonZero = 0;
 						break;
@@ -1309,7 +1309,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			double X;
 			double LRes;
 			int I;
-			double Result = (double)0.0;
+			double Result = 0.0;
 			int K = FindSignChangeIndex(CashFlows);
 			if (K < 0)
 			{
@@ -1325,7 +1325,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			}
 			else
 			{
-				X = (double)0.0;
+				X = 0.0;
 			}
 			I = 15;
 			do
@@ -1335,7 +1335,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 				{
 					ArgError("InternalRateOfReturn");
 				}
-				if (LPoly.Neg >= (double)0.0 || LPoly.Pos <= (double)0.0)
+				if (LPoly.Neg >= 0.0 || LPoly.Pos <= 0.0)
 				{
 					return -(1);
 				}
@@ -1363,7 +1363,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			double Z;
 			double Result;
 			Z = CheckFinite(1 / (1 + Rate));
-			Result = (double)0.0;
+			Result = 0.0;
 			for (I = (((null==CashFlows)?(0):CashFlows.Length))-1; I >= 0; --I)
 				Result = CheckFinite(Z * Result + CashFlows[I]);
 			if (PaymentTime == TPaymentTime.ptEndOfPeriod)
@@ -1428,7 +1428,7 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			double Z;
 			double L;
 			double LTemp;
-			double Result = (double)0.0;
+			double Result = 0.0;
 			if (NPeriods <= 0)
 			{
 				ArgError("InterestRate");
@@ -1447,24 +1447,24 @@ Borland.Vcl.Units.Math.InitializeConstants();
 			A = V0;
 			double B = LRes;
 			bool NegativeRate = false;
-			if (CheckFinite(A * Payment) > (double)0.0)
+			if (CheckFinite(A * Payment) > 0.0)
 			{
 				NegativeRate = true;
 				LTemp = A;
 				A = B;
 				B = LTemp;
 			}
-			if (A > (double)0.0)
+			if (A > 0.0)
 			{
 				A = CheckFinite(-A);
 				X = CheckFinite(-X);
 				B = CheckFinite(-B);
 			}
-			if (A == (double)0.0 || B < (double)0.0)
+			if (A == 0.0 || B < 0.0)
 			{
 				ArgError("InterestRate");
 			}
-			LTemp = (double)0.0;
+			LTemp = 0.0;
 			int LCount = 15;
 			do
 			{
