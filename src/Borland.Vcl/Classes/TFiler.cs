@@ -290,16 +290,7 @@ namespace Borland.Vcl
 				for (int i = 0; i < Value.Count; i++)
 				{
 					WriteListBegin();
-					string path = FPropPath;
-					FPropPath = "";
-					try
-					{
-						WriteProperties(Value[i]);
-					}
-					finally
-					{
-						FPropPath = path;
-					}
+					WriteProperties(Value[i], "");
 					WriteListEnd();
 				}
 			WriteListEnd();
@@ -360,16 +351,7 @@ namespace Borland.Vcl
 				}
 				else if (value is MarshalByRefObject)
 				{
-					string path = FPropPath;
-					FPropPath = path + prop.Name + ".";
-					try
-					{
-						WriteProperties(value);
-					}
-					finally
-					{
-						FPropPath = path;
-					}
+					WriteProperties(value, FPropPath + prop.Name + ".");
 				}
 				else
 				{
@@ -379,6 +361,21 @@ namespace Borland.Vcl
 			}
 			if (Instance is MarshalByRefObject)
 				(Borland.Delphi.Units.System.GetClassHelper(Instance, typeof(TPersistentHelper)) as IPersistentComponent).DefineProperties(this);
+		}
+
+		// Writes Instance's properties with their names after PropPath.
+		void WriteProperties(object Instance, string PropPath)
+		{
+			string path = FPropPath;
+			FPropPath = PropPath;
+			try
+			{
+				WriteProperties(Instance);
+			}
+			finally
+			{
+				FPropPath = path;
+			}
 		}
 
 		internal void WritePropValue(object Value)
