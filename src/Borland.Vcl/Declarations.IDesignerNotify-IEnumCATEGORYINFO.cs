@@ -429,7 +429,7 @@ namespace Borland.Vcl
     }
 
     [ComImport]
-    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsDual)]
     [Guid("A6EF9860-C720-11D0-9337-00A0C90DCAA9")] 
     public interface IDispatchEx {
         [PreserveSig]

@@ -307,7 +307,7 @@ namespace Borland.Vcl
             /* Array of TITypeInfo */ ITypeInfo[] rgptinfo,
             [MarshalAs(UnmanagedType.LPArray), Out]
             Int32[] /* TIntList */ rgmemid,
-            out UInt16 pcFound);
+            ref UInt16 pcFound);
 
         [PreserveSig]
         void ReleaseTLibAttr(
@@ -378,7 +378,7 @@ namespace Borland.Vcl
             /* Array of TITypeInfo */ ITypeInfo[] rgptinfo,
             [MarshalAs(UnmanagedType.LPArray), Out]
             Int32[] /* TIntList */ rgmemid,
-            out UInt16 pcFound);
+            ref UInt16 pcFound);
 
         [PreserveSig]
         void ReleaseTLibAttr(
